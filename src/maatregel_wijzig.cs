@@ -1434,6 +1434,14 @@ namespace vallelix
             sqlDsDeel.Dispose();
         }
 
+        /// <summary>
+        /// Would update the rule's articles and rates; its SQL belongs to the hidden string table, so the
+        /// body is left empty (this form is blocked, see README).
+        /// </summary>
+        private void fUpdArTa(OdbcConnection myConnection)
+        {
+        }
+
         private DataSet _fsGetTMSet(OdbcConnection myConnection)
         {
             string strItem = sItemsList[_n400GetItem];
