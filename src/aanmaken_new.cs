@@ -437,7 +437,8 @@ namespace vallelix
 		void tTest()
 		{
 			// The klant condition comes first. sTest is never empty after this line, so every
-			// later call gets c > 0 and its conditions start with " or ".
+			// later call gets c > 0 and its conditions start with " and ": each box narrows the
+			// company's rules.
 			string sTest = "SELECT id FROM sregels sp WHERE sp.klant = '" + sKlant.Replace( "'" , "''" ) + "'" ;
 			
 			if ( txtWerkgebied.Text != "" ) sTest = sTest + Tekstcombinatie( txtWerkgebied.Text , "sp.werkgebied" , sTest.Length ) ;
@@ -625,7 +626,7 @@ namespace vallelix
 			
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " or " ;
+				if ( c > 0 ) d = d + " and " ;
 				// Everything after the underscore is matched as a suffix. For example, "x_12"
 				// gives "b Like '%12'".
 				return d + b + " Like '%" + Literaal( a.Substring( i + 1 ) ) + "'" ;
@@ -634,7 +635,7 @@ namespace vallelix
 			i = a.IndexOf( "%" ) ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " or " ;
+				if ( c > 0 ) d = d + " and " ;
 				// Here two characters are skipped, the marker and the one after it. For example,
 				// "%x12" gives "b Like '%12'".
 				return d + b + " Like '%" + Literaal( a.Substring( i + 2 ) ) + "'" ;
@@ -643,7 +644,7 @@ namespace vallelix
 			i = a.IndexOf("-") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " or " ;
+				if ( c > 0 ) d = d + " and " ;
 				// Everything after the first dash is used as a Like pattern without a leading
 				// wildcard. For example, "a-12" gives "b Like '12'".
 				return d + b + " Like '" + Literaal( a.Substring( i + 1 ) ) + "'" ;
@@ -652,14 +653,14 @@ namespace vallelix
 			i = a.IndexOf("*") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " or " ;
+				if ( c > 0 ) d = d + " and " ;
 				return d + b + " Like '" + Literaal( a.Substring( i + 2 ) ) + "'" ;
 			}
 			
 			i = a.IndexOf("!") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " or " ;
+				if ( c > 0 ) d = d + " and " ;
 				// Like the percent form, this skips the marker and one more character, but it
 				// negates the match. For example, "!x12" gives "b Not Like '%12'".
 				return d + b + " Not Like '%" + Literaal( a.Substring( i + 2 ) ) + "'" ;
@@ -668,25 +669,25 @@ namespace vallelix
 			i = a.IndexOf("/") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " or " ;
+				if ( c > 0 ) d = d + " and " ;
 
-				// The text splits into a prefix and a suffix match. For example, "A/B" gives "b
-				// Like 'A%' or b Like '%B'".
-				return d + b + " Like '" + Literaal( a.Substring( 0 , i ) ) + "%' or " + b + " Like '%" + Literaal( a.Substring( i + 1 ) ) + "'" ;
+				// The text splits into a prefix and a suffix match. For example, "A/B" gives "(b
+				// Like 'A%' or b Like '%B')".
+				return d + "(" + b + " Like '" + Literaal( a.Substring( 0 , i ) ) + "%' or " + b + " Like '%" + Literaal( a.Substring( i + 1 ) ) + "')" ;
 			}
 
 			i = a.IndexOf(" - ") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " or " ;
+				if ( c > 0 ) d = d + " and " ;
 
-				return d + b + " = '" + Literaal( a.Substring( 0 , i ) ) + "' or " + b + " = '" + Literaal( a.Substring( i + 1 ) ) + "'" ;
+				return d + "(" + b + " = '" + Literaal( a.Substring( 0 , i ) ) + "' or " + b + " = '" + Literaal( a.Substring( i + 1 ) ) + "')" ;
 			}
 
 			i = a.IndexOf("?") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " or " ;
+				if ( c > 0 ) d = d + " and " ;
 
 				// The text is passed whole to like, so any wildcard or bracket characters typed in
 				// it take part in the match.
@@ -696,14 +697,14 @@ namespace vallelix
 			i = a.IndexOf("[") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " or " ;
+				if ( c > 0 ) d = d + " and " ;
 
 				return d + b + " like '" + Literaal( a ) + "'" ;
 			}
 			
-			// With no marker, the value is matched exactly. For example, "12" gives " or b =
+			// With no marker, the value is matched exactly. For example, "12" gives " and b =
 			// '12'".
-			if ( c > 0 ) d = d + " or " ;
+			if ( c > 0 ) d = d + " and " ;
 			return d + b + " = '" + Literaal( a ) + "'" ;
 		}
 		
