@@ -57,29 +57,28 @@ namespace vallelix
                 da.Dispose();
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    int iTeller = 0;
+                    // A row of 70 characters is a piece of a longer line, which goes on in the next
+                    // row of its note; any other row ends a line (see btnOpslaan_Click).
+                    bool bOpvolgVerder = false;
+                    bool bAanvVerder = false;
                     foreach (DataRow dr in ds.Tables[0].Rows)
                     {
                         // extra_info1 decides which box a row feeds; rows with any other value are
                         // ignored.
                         if (dr["extra_info1"].ToString() == "opvolg")
                         {
-                            // iTeller is shared by both branches, so once any row has been added,
-                            // the first row of the other note also gets a leading space.
-                            if (iTeller > 0)
-                                txtOpvolging.Text += " " + dr["infotekst"].ToString().Trim();
-                            else
-                                txtOpvolging.Text += dr["infotekst"].ToString().Trim();
-                            iTeller++;
+                            if (txtOpvolging.Text != "" && !bOpvolgVerder)
+                                txtOpvolging.Text += "\r\n";
+                            txtOpvolging.Text += dr["infotekst"].ToString();
+                            bOpvolgVerder = dr["infotekst"].ToString().Length == 70;
                         }
 
                         if (dr["extra_info1"].ToString() == "aanv")
                         {
-                            if (iTeller > 0)
-                                txtAanvulling.Text += " " + dr["infotekst"].ToString().Trim();
-                            else
-                                txtAanvulling.Text += dr["infotekst"].ToString().Trim();
-                            iTeller++;
+                            if (txtAanvulling.Text != "" && !bAanvVerder)
+                                txtAanvulling.Text += "\r\n";
+                            txtAanvulling.Text += dr["infotekst"].ToString();
+                            bAanvVerder = dr["infotekst"].ToString().Length == 70;
                         }
                     }
                 }
@@ -103,7 +102,6 @@ namespace vallelix
             String[] akeys = sUnique.Split('|');
 
             {
-                int iTeller = 0;
                 // Each note is compared and rewritten on its own, so editing one leaves the
                 // other's rows untouched.
                 if (txtAanvulling.Text != txtAanvulling.Tag.ToString())
@@ -112,11 +110,11 @@ namespace vallelix
                     int iTeller2 = 0;
                     for (int i = 0; i < aTekst.Length; i++)
                     {
-                        String sReg = aTekst[i];
+                        String sReg = aTekst[i].Replace("\r", "");
                         // Counting pass sizes aReg: a line of n characters yields ceil(n/70)
                         // chunks, with one extra chunk when n is an exact multiple, e.g. 140
                         // characters give 70, 70 and an empty tail, so 3 slots.
-                        while (sReg.Length > 70)
+                        while (sReg.Length >= 70)
                         {
                             sReg = sReg.Substring(70, sReg.Length - 70);
                             iTeller2++;
@@ -127,19 +125,17 @@ namespace vallelix
                     iTeller2 = 0;
                     for (int i = 0; i < aTekst.Length; i++)
                     {
-                        // The "\r" is stripped here but not in the counting pass, so a line of 71
-                        // characters plus "\r" counts 2 slots and fills only 1; the unfilled slot
-                        // stays null.
                         String sReg = aTekst[i].Replace("\r", "");
-                        while (sReg.Length > 70)
+                        while (sReg.Length >= 70)
                         {
                             aReg[iTeller2] = sReg.Substring(0, 70);
                             sReg = sReg.Substring(70, sReg.Length - 70);
                             iTeller2++;
                         }
-                        // Only the last chunk of a line is trimmed; the full 70-character chunks
-                        // keep their spaces so the pieces join back without loss.
-                        aReg[iTeller2] = sReg.Trim();
+                        // Only the end of a line's last chunk is trimmed, so it is always shorter
+                        // than 70; the full 70-character chunks keep their spaces so the pieces
+                        // join back without loss.
+                        aReg[iTeller2] = sReg.TrimEnd();
                         iTeller2++;
                     }
                     // All 'aanv' rows for the record are removed before the new lines are
@@ -191,8 +187,6 @@ namespace vallelix
                             // rows.
                             oCmdU.Parameters.AddWithValue("infotekst", naarstr(aReg[i]) ?? "");
                             oCmdU.ExecuteNonQuery();
-
-                            iTeller++;
                         }
                     }
 
@@ -206,8 +200,8 @@ namespace vallelix
                     int iTeller2 = 0;
                     for (int i = 0; i < aTekst.Length; i++)
                     {
-                        String sReg = aTekst[i];
-                        while (sReg.Length > 70)
+                        String sReg = aTekst[i].Replace("\r", "");
+                        while (sReg.Length >= 70)
                         {
                             sReg = sReg.Substring(70, sReg.Length - 70);
                             iTeller2++;
@@ -219,13 +213,13 @@ namespace vallelix
                     for (int i = 0; i < aTekst.Length; i++)
                     {
                         String sReg = aTekst[i].Replace("\r", "");
-                        while (sReg.Length > 70)
+                        while (sReg.Length >= 70)
                         {
                             aReg[iTeller2] = sReg.Substring(0, 70);
                             sReg = sReg.Substring(70, sReg.Length - 70);
                             iTeller2++;
                         }
-                        aReg[iTeller2] = sReg.Trim();
+                        aReg[iTeller2] = sReg.TrimEnd();
                         iTeller2++;
                     }
                     string sql = "DELETE FROM " + Variabelen.tabelpref + "infotek";
@@ -266,17 +260,14 @@ namespace vallelix
                             oCmdU.Parameters.AddWithValue("volgnr", (i + 1).ToString());
                             oCmdU.Parameters.AddWithValue("infotekst", naarstr(aReg[i]) ?? "");
                             oCmdU.ExecuteNonQuery();
-
-                            iTeller++;
                         }
                     }
 
                     bOk = true;
                 }
 
-                // iTeller counts inserted rows across both notes; with none inserted, bShowBall is
-                // cleared even when unchanged notes still have rows in the table.
-                if (iTeller == 0)
+                // bShowBall is cleared only when both notes are empty, so no rows are left.
+                if (txtAanvulling.Text == "" && txtOpvolging.Text == "")
                     bShowBall = false;
             }
 
@@ -287,14 +278,14 @@ namespace vallelix
 
         private String naarstr(String s)
         {
-            // Returns the trimmed text, or null for null or empty input.
+            // Returns the text as it is, or null for null or empty input.
             if (!String.IsNullOrEmpty(s))
             {
                 // This replacement puts back the same character, so it leaves the string
                 // unchanged.
                 if (s.Contains("\""))
                     s = s.Replace("\"", "\"");
-                return s.Trim();
+                return s;
             }
             else
                 return null;
