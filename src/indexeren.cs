@@ -148,8 +148,9 @@ namespace vallelix
             }
             else
             {
-                // In surcharge/discount mode a positive p gives 1 + p/100 (10 gives 1.10), and 0
-                // gives 1.00, which leaves prices unchanged.
+                // In surcharge/discount mode a positive p gives 1 + p/100 (10 gives 1.10), a
+                // negative one (100 + p)/100 (-10 gives 0.90), and 0 gives 1.00, which leaves
+                // prices unchanged.
                 dbl = double.TryParse(txtCalculatie.Text, out dblPlus);
                 if (dbl)
                 {
@@ -160,7 +161,7 @@ namespace vallelix
                     }
                     else
                     {
-                        dblPlus = (100 - dblPlus) / 100;
+                        dblPlus = (100 + dblPlus) / 100;
                     }
                 }
                 dbl = double.TryParse(txtLevOnd.Text, out dblplus50);
@@ -173,7 +174,7 @@ namespace vallelix
                     }
                     else
                     {
-                        dblplus50 = (100 - dblplus50) / 100;
+                        dblplus50 = (100 + dblplus50) / 100;
                     }
                 }
                 dbl = double.TryParse(txtStelposten.Text, out dblplus90);
@@ -186,7 +187,7 @@ namespace vallelix
                     }
                     else
                     {
-                        dblplus90 = (100 - dblplus90) / 100;
+                        dblplus90 = (100 + dblplus90) / 100;
                     }
                 }
             }
@@ -372,7 +373,7 @@ namespace vallelix
                         // This key must equal the list item's Tag text, because the refresh below
                         // finds items by Mids.IndexOf(Tag). Mprices holds the new price at the
                         // same index.
-                        Mids.Add(dataRow["entrepriseid"].ToString().Trim() + " " + dataRow["versionid"].ToString().Trim() + " " + dataRow["blockid"].ToString().Trim() + " " + dataRow["RUBRIEKSID"].ToString().Trim());
+                        Mids.Add(dataRow["entrepriseid"].ToString().Trim() + "|" + dataRow["versionid"].ToString().Trim() + "|" + dataRow["blockid"].ToString().Trim() + "|" + dataRow["RUBRIEKSID"].ToString().Trim());
                         Mprices.Add(cost_calc.ToString(globalsblv.getText(36210)).Trim());
                     }
                 }
@@ -382,7 +383,7 @@ namespace vallelix
                     dataRow["SumPrijs"] = dblTmp;
                     dataRow["DatPrijs"] = str;
                     cmds.Add(sqlcmd._UpdateM218(dataRow));
-                    Mids.Add(dataRow["entrepriseid"].ToString().Trim() + " " + dataRow["versionid"].ToString().Trim() + " " + dataRow["blockid"].ToString().Trim() + " " + dataRow["RUBRIEKSID"].ToString().Trim());
+                    Mids.Add(dataRow["entrepriseid"].ToString().Trim() + "|" + dataRow["versionid"].ToString().Trim() + "|" + dataRow["blockid"].ToString().Trim() + "|" + dataRow["RUBRIEKSID"].ToString().Trim());
                     Mprices.Add(dblTmp.ToString(globalsblv.getText(36210)).Trim());
                 }
             }
