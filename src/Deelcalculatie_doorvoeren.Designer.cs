@@ -51,7 +51,9 @@ namespace vallelix
         }
         private void Form_load(object e, System.EventArgs s)
         {
-            if (sSettings[0] != "")
+            // Every store writes [1]; [0] alone can't tell: it is "" both before any store and
+            // for "send info".
+            if (sSettings[1] != null)
             {
                 if (sSettings[0] == "X")
                 {
@@ -92,6 +94,14 @@ namespace vallelix
                 else
                 {
                     rdb_prij_calc.Checked = true;
+                }
+                if (sSettings[5] == "X")
+                {
+                    rdb_inkoop_yes.Checked = true;
+                }
+                else
+                {
+                    rdb_DC_inkoop_no.Checked = true;
                 }
             }
             check_processARPanel(null, null);
