@@ -140,28 +140,23 @@ static SQLWCHAR *vertaal(const SQLWCHAR *in, SQLINTEGER n, SQLINTEGER *lengte)
     return uit;
 }
 
-SQLRETURN SQL_API SQLExecDirectW(SQLHSTMT hstmt, SQLWCHAR *szSqlStr, SQLINTEGER cbSqlStr)
+/* Hands the translated statement on to the real driver's function naam. */
+static SQLRETURN vertaald(const char *naam, SQLHSTMT hstmt, SQLWCHAR *szSqlStr, SQLINTEGER cbSqlStr)
 {
-    static SQLRETURN (SQL_API *f)(SQLHSTMT, SQLWCHAR *, SQLINTEGER);
+    SQLRETURN (SQL_API *f)(SQLHSTMT, SQLWCHAR *, SQLINTEGER) = (SQLRETURN (SQL_API *)(SQLHSTMT, SQLWCHAR *, SQLINTEGER)) echt(naam);
     SQLINTEGER n;
     SQLWCHAR *sql = vertaal(szSqlStr, cbSqlStr, &n);
-    SQLRETURN rc;
-    if (!f)
-        f = (SQLRETURN (SQL_API *)(SQLHSTMT, SQLWCHAR *, SQLINTEGER)) echt("SQLExecDirectW");
-    rc = f(hstmt, sql, n);
+    SQLRETURN rc = f(hstmt, sql, n);
     free(sql);
     return rc;
 }
 
+SQLRETURN SQL_API SQLExecDirectW(SQLHSTMT hstmt, SQLWCHAR *szSqlStr, SQLINTEGER cbSqlStr)
+{
+    return vertaald("SQLExecDirectW", hstmt, szSqlStr, cbSqlStr);
+}
+
 SQLRETURN SQL_API SQLPrepareW(SQLHSTMT hstmt, SQLWCHAR *szSqlStr, SQLINTEGER cbSqlStr)
 {
-    static SQLRETURN (SQL_API *f)(SQLHSTMT, SQLWCHAR *, SQLINTEGER);
-    SQLINTEGER n;
-    SQLWCHAR *sql = vertaal(szSqlStr, cbSqlStr, &n);
-    SQLRETURN rc;
-    if (!f)
-        f = (SQLRETURN (SQL_API *)(SQLHSTMT, SQLWCHAR *, SQLINTEGER)) echt("SQLPrepareW");
-    rc = f(hstmt, sql, n);
-    free(sql);
-    return rc;
+    return vertaald("SQLPrepareW", hstmt, szSqlStr, cbSqlStr);
 }
