@@ -63,11 +63,6 @@ namespace vallelix.Tests
             return (T)o.GetType().GetField(naam, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
-        public static void Roep(object o, string naam, params object[] args)
-        {
-            o.GetType().GetMethod(naam, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-        }
-
         /// <summary>
         /// Runs actie while message boxes are answered in turn with antwoorden (OK when they run out);
         /// returns the texts of the boxes that were shown.
