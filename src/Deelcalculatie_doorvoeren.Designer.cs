@@ -316,33 +316,37 @@ namespace vallelix
                                         bool tp = double.TryParse(row_calc["Tgprijs"].ToString(), out value);
                                         if(tp == true )
                                         {
+                                            // drParts hold points as decimal separator whatever the culture
+                                            System.Globalization.CultureInfo punt = System.Globalization.CultureInfo.InvariantCulture;
                                             if (drParts[1] != "")
                                             {
-                                                drParts[5] = (value * double.Parse(drParts[1])).ToString("0.00").Replace(",", ".");
+                                                drParts[5] = (value * double.Parse(drParts[1], punt)).ToString("0.00").Replace(",", ".");
                                             }
                                             if(drParts[2] != "")
                                             {
-                                                drParts[6] = (value * double.Parse(drParts[2])).ToString("0.00").Replace(",", ".");
+                                                drParts[6] = (value * double.Parse(drParts[2], punt)).ToString("0.00").Replace(",", ".");
                                             }
 
-                                            tp = double.TryParse(drParts[2], out temp);
+                                            tp = double.TryParse(drParts[2], System.Globalization.NumberStyles.Float, punt, out temp);
                                             if (tp == true)
                                             {
                                                 calc += (value * temp);
                                             }
 
-                                            tp = double.TryParse(drParts[3], out temp);
+                                            tp = double.TryParse(drParts[3], System.Globalization.NumberStyles.Float, punt, out temp);
                                             if (tp == true)
                                             {
                                                 calc += (value * temp);
                                             }
-                                            tp = double.TryParse(drParts[4], out temp);
+                                            tp = double.TryParse(drParts[4], System.Globalization.NumberStyles.Float, punt, out temp);
                                             if (tp == true)
                                             {
                                                 calc += (value * temp);
                                             }
-                                            drParts[6] = calc.ToString().Replace(",", ".");
-                                            tp = double.TryParse(drParts[6], out temp);
+                                            // the sum stands in for Tsaldo only where no norm gave it above
+                                            if (drParts[2] == "")
+                                                drParts[6] = calc.ToString().Replace(",", ".");
+                                            tp = double.TryParse(drParts[6], System.Globalization.NumberStyles.Float, punt, out temp);
                                             if(tp == true)
                                             {
                                                 calc += (prijs_overhead + temp);
@@ -375,7 +379,7 @@ namespace vallelix
                                         values.Add(row_calc["Tgnummer"].ToString());
                                         System.Data.Odbc.OdbcCommand command2 = createCommand(sSql, conn, values);
                                         command2.ExecuteNonQuery();
-
+                                        command2.Dispose();
                                     }
                                 }
                             }

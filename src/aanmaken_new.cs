@@ -43,6 +43,7 @@ namespace vallelix
 			{
 				MessageBox.Show( s.Message ) ;
 				Close() ;
+				return ;
 			}
 
 			// Each lookup runs the same steps: fill a DataSet, then keep a sorted DataView over
@@ -132,6 +133,7 @@ namespace vallelix
 			Rs.Fill(dsDs); Rs.Dispose();
 			DataView dvRegelsoort = new DataView(dsDs.Tables[0], "", "Omschrijving", DataViewRowState.CurrentRows);
 			dsDs.Dispose() ;
+			sqlCon.Close() ;
 			
 			
 			// Every combo starts with a blank entry whose Value is "leeg". The handlers rely on
@@ -214,8 +216,9 @@ namespace vallelix
 			
 			bStart = false ;
 			
-			// sInhoud indices are fixed: 0 to 11 hold the fields, 12 the query, and 14 to 17 the
-			// extra fields. ButcloseClick writes back in the same layout.
+			// sInhoud indices are fixed: 0 to 11 hold the fields, 12 the query, 13 the work kind, 14
+			// to 17 the extra fields and 18 the target type. ButcloseClick writes back in the same
+			// layout.
 			txtWerkgebied.Text = sInhoud[ 0 ] ;
 			txtDiscipline.Text = sInhoud[ 1 ] ;
 			txtNorm.Text = sInhoud[ 2 ] ;
@@ -229,10 +232,12 @@ namespace vallelix
 			txtOmschrijving.Text = sInhoud[ 10 ] ;
 			txtEis.Text = sInhoud[ 11 ] ;
 			tSql.Text = sInhoud[ 12 ] ;
+			txtWerksoort.Text = sInhoud[ 13 ] ;
 			txtCmBestektekstid.Text = sInhoud[ 14 ] ;
 			txtCmPercentageid.Text = sInhoud[ 15 ] ;
 			txtVolgnummer.Text = sInhoud[ 16 ] ;
 			txtMaxAantal.Text = sInhoud[ 17 ] ;
+			txtTargettype.Text = sInhoud[ 18 ] ;
 			
 			bStart = true ;
 			
@@ -483,6 +488,7 @@ namespace vallelix
 			{
 				MessageBox.Show( s.Message ) ;
 				Close() ;
+				return ;
 			}
 			
 			// Everything before the first "from" is replaced. For example, "SELECT id FROM sregels
@@ -529,8 +535,7 @@ namespace vallelix
 			bool bSqlCh = bSqlChanged ;
 			if ( bSqlCh )
 			{
-				// The index layout must match Aanmaken_newLoad. Index 13 (werksoort) is written
-				// here but not read at load.
+				// The index layout must match Aanmaken_newLoad.
 				sInhoud[ 0 ] = txtWerkgebied.Text ;
 				sInhoud[ 1 ] = txtDiscipline.Text ;
 				sInhoud[ 2 ] = txtNorm.Text ;
@@ -549,6 +554,7 @@ namespace vallelix
 				sInhoud[ 15 ] = txtCmPercentageid.Text ;
 				sInhoud[ 16 ] = txtVolgnummer.Text ;
 				sInhoud[ 17 ] = txtMaxAantal.Text ;
+				sInhoud[ 18 ] = txtTargettype.Text ;
 			}
 		}
 		
@@ -642,11 +648,12 @@ namespace vallelix
 			}
 
 			i = a.IndexOf("-") ;
-			if ( i > -1 )
+			if ( i > -1 && a.IndexOf(" - ") < 0 )
 			{
 				if ( c > 0 ) d = d + " and " ;
 				// Everything after the first dash is used as a Like pattern without a leading
-				// wildcard. For example, "a-12" gives "b Like '12'".
+				// wildcard. For example, "a-12" gives "b Like '12'". A spaced dash is left to its
+				// own form below.
 				return d + b + " Like '" + Literaal( a.Substring( i + 1 ) ) + "'" ;
 			}
 
@@ -681,7 +688,9 @@ namespace vallelix
 			{
 				if ( c > 0 ) d = d + " and " ;
 
-				return d + "(" + b + " = '" + Literaal( a.Substring( 0 , i ) ) + "' or " + b + " = '" + Literaal( a.Substring( i + 1 ) ) + "')" ;
+				// The "Id - Nummer" of a reloaded discipline matches either part. For example,
+				// "1 - 3" gives "(b = '1' or b = '3')".
+				return d + "(" + b + " = '" + Literaal( a.Substring( 0 , i ) ) + "' or " + b + " = '" + Literaal( a.Substring( i + 3 ) ) + "')" ;
 			}
 
 			i = a.IndexOf("?") ;

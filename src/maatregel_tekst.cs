@@ -44,6 +44,7 @@ namespace vallelix
             s += " AND partcode=?";
             s += " AND code=?";
             s += " AND routsubcode=?";
+            s += " ORDER BY volgnr";
             OdbcDataAdapter da = new OdbcDataAdapter(s, conn);
             if (da != null)
             {

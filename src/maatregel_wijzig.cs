@@ -186,6 +186,7 @@ namespace vallelix
             {
                 MessageBox.Show(ex.Message);
                 Close();
+                return;
             }
             OdbcDataAdapter sqlAdapter =
                 new OdbcDataAdapter(f.tp(33624) + sKlant + f.tp(33634), SQLCon);
@@ -640,7 +641,8 @@ namespace vallelix
                     if (!fndMatch)
                     {
                         cbx.SelectedIndex = 0;
-                        errorCheckBox.Icon = new System.Drawing.Icon(errorCheckBox.Icon, 16, 16);
+                        if (errorCheckBox.Icon.Width != 16 || errorCheckBox.Icon.Height != 16)
+                            errorCheckBox.Icon = new System.Drawing.Icon(errorCheckBox.Icon, 16, 16);
                         errorCheckBox.SetError(txb, f.tp(39277));
                     }
                 }
@@ -745,13 +747,14 @@ namespace vallelix
             if (myConnection == null)
                 return false;
 
-            string myQSchK =  f.tp(35733) + sKlant + f.tp(38082) + txtRed.Text + f.tp(38129) + txtCTrans.Text + f.tp(38112) + txtGroep.Text + f.tp(38045) + txtProject.Text + f.tp(33634);
+            string myQSchK =  f.tp(35733) + sKlant + f.tp(38082) + txtRed.Text.Replace("'", "''") + f.tp(38129) + txtCTrans.Text.Replace("'", "''") + f.tp(38112) + txtGroep.Text.Replace("'", "''") + f.tp(38045) + txtProject.Text.Replace("'", "''") + f.tp(33634);
             OdbcDataAdapter sqlAdapter = new OdbcDataAdapter(myQSchK, myConnection);
             DataSet ds = new DataSet();
             sqlAdapter.Fill(ds);
             sqlAdapter.Dispose();
             if (ds.Tables[0].Rows.Count > 0)
             {
+                myConnection.Close();
                 MessageBox.Show(f.tp(39396), f.tp(34622));
                 return false;
             }
@@ -759,6 +762,7 @@ namespace vallelix
 
             if (errorCheckBox.GetError(txtRed) != "" || errorCheckBox.GetError(txtCTrans) != "" || errorCheckBox.GetError(txtGroep) != "" || errorCheckBox.GetError(txtProject) != "")
             {
+                myConnection.Close();
                 MessageBox.Show(f.tp(41166), f.tp(34622));
                 return false;
             }
@@ -954,9 +958,9 @@ namespace vallelix
                     double loonFormu = 0;
                     double loonTotaal = 0;
 
-                    try { double.TryParse(dRow[f.tp(32969)].ToString(), out loonFormu); }
+                    try { double.TryParse(dRow[f.tp(32963)].ToString(), out loonFormu); }
                     catch { }
-                    try { double.TryParse(dRow[f.tp(32963)].ToString(), out loonTotaal); }
+                    try { double.TryParse(dRow[f.tp(32969)].ToString(), out loonTotaal); }
                     catch { }
 
                     int status = 0;
@@ -973,6 +977,7 @@ namespace vallelix
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                blnUpdate = false;
             }
 
             return blnUpdate;
@@ -1320,7 +1325,7 @@ namespace vallelix
             
             if (empty)
             {
-                string qeo = f.tp(35733) + sKlant + f.tp(38082) + txtRed.Text + f.tp(38129) + txtCTrans.Text + f.tp(38112) + txtGroep.Text + f.tp(38045) + txtProject.Text + f.tp(33634);
+                string qeo = f.tp(35733) + sKlant + f.tp(38082) + txtRed.Text.Replace("'", "''") + f.tp(38129) + txtCTrans.Text.Replace("'", "''") + f.tp(38112) + txtGroep.Text.Replace("'", "''") + f.tp(38045) + txtProject.Text.Replace("'", "''") + f.tp(33634);
 
                 OdbcDataAdapter sqlAdapter = new OdbcDataAdapter(qeo, myConnection);
                 DataSet ds = new DataSet();
@@ -1651,7 +1656,7 @@ namespace vallelix
                     {
                         if (drSet[f.tp(39466)].ToString().Trim() != txtVolg.Tag.ToString())
                             continue;
-                        cmd.CommandText =  _fsMatArUpd(f.tp(39466), txtVolg.Text, txtVolg.Tag.ToString(), drSet);
+                        cmd.CommandText =  _fsMatArUpd(f.tp(39466), fGetIntern(txtVolg.Text), fGetIntern(txtVolg.Tag.ToString()), drSet);
                         cmd.ExecuteNonQuery();
 
 
@@ -1664,7 +1669,7 @@ namespace vallelix
                     {
                         if (drSet[f.tp(39659)].ToString().Trim() != txtKoppel.Tag.ToString())
                             continue;
-                        cmd.CommandText =  _fsMatArUpd(f.tp(39659), txtKoppel.Text, txtKoppel.Tag.ToString(), drSet);
+                        cmd.CommandText =  _fsMatArUpd(f.tp(39659), fGetIntern(txtKoppel.Text), fGetIntern(txtKoppel.Tag.ToString()), drSet);
                         cmd.ExecuteNonQuery();
                     }
                 }
@@ -1675,7 +1680,7 @@ namespace vallelix
                     {
                         if (drSet[f.tp(39633)].ToString().Trim() != txtMarkt.Tag.ToString())
                             continue;
-                        cmd.CommandText =  _fsMatArUpd(f.tp(39633), txtMarkt.Text, txtMarkt.Tag.ToString(), drSet);
+                        cmd.CommandText =  _fsMatArUpd(f.tp(39633), fGetIntern(txtMarkt.Text), fGetIntern(txtMarkt.Tag.ToString()), drSet);
                         cmd.ExecuteNonQuery();
                     }
                 }
@@ -1685,7 +1690,7 @@ namespace vallelix
                     {
                         if (drSet[f.tp(39640)].ToString().Trim() != txtFase.Tag.ToString())
                             continue;
-                        cmd.CommandText =  _fsMatArUpd(f.tp(39640), txtFase.Text, txtFase.Tag.ToString(), drSet);
+                        cmd.CommandText =  _fsMatArUpd(f.tp(39640), fGetIntern(txtFase.Text), fGetIntern(txtFase.Tag.ToString()), drSet);
                         cmd.ExecuteNonQuery();
                     }
                 }
@@ -1696,7 +1701,7 @@ namespace vallelix
                     {
                         if (drSet[f.tp(39631)].ToString().Trim() != txtCGstatus.Tag.ToString())
                             continue;
-                        cmd.CommandText =  _fsMatArUpd(f.tp(39631), txtCGstatus.Text, txtCGstatus.Tag.ToString(), drSet);
+                        cmd.CommandText =  _fsMatArUpd(f.tp(39631), fGetIntern(txtCGstatus.Text), fGetIntern(txtCGstatus.Tag.ToString()), drSet);
                         cmd.ExecuteNonQuery();
                     }
                 }
@@ -1707,7 +1712,7 @@ namespace vallelix
                     {
                         if (drSet[f.tp(39670)].ToString().Trim() != txtWG.Tag.ToString())
                             continue;
-                        cmd.CommandText =  _fsMatArUpd(f.tp(39670), txtWG.Text, txtWG.Tag.ToString(), drSet);
+                        cmd.CommandText =  _fsMatArUpd(f.tp(39670), fGetIntern(txtWG.Text), fGetIntern(txtWG.Tag.ToString()), drSet);
                         cmd.ExecuteNonQuery();
                     }
                 }
@@ -1718,7 +1723,7 @@ namespace vallelix
                     {
                         if (drSet[f.tp(39677)].ToString().Trim() != txtLocatie.Tag.ToString())
                             continue;
-                        cmd.CommandText =  _fsMatArUpd(f.tp(39677), txtLocatie.Text, txtLocatie.Tag.ToString(), drSet);
+                        cmd.CommandText =  _fsMatArUpd(f.tp(39677), fGetIntern(txtLocatie.Text), fGetIntern(txtLocatie.Tag.ToString()), drSet);
                         cmd.ExecuteNonQuery();
                     }
                 }
@@ -1729,7 +1734,7 @@ namespace vallelix
                     {
                         if (drSet[f.tp(39652)].ToString().Trim() != txtIllustratie.Tag.ToString())
                             continue;
-                        cmd.CommandText =  _fsMatArUpd(f.tp(39652), txtIllustratie.Text, txtIllustratie.Tag.ToString(), drSet);
+                        cmd.CommandText =  _fsMatArUpd(f.tp(39652), fGetIntern(txtIllustratie.Text), fGetIntern(txtIllustratie.Tag.ToString()), drSet);
                         cmd.ExecuteNonQuery();
                     }
                 }
@@ -1762,7 +1767,7 @@ namespace vallelix
                     {
                         if (drSet[f.tp(32993)].ToString().Trim() != txtVkantekst.Tag.ToString())
                             continue;
-                        cmd.CommandText =  _fsMatArUpd(f.tp(32993), txtVkantekst.Text, txtVkantekst.Tag.ToString(), drSet);
+                        cmd.CommandText =  _fsMatArUpd(f.tp(32993), fGetIntern(txtVkantekst.Text), fGetIntern(txtVkantekst.Tag.ToString()), drSet);
                         cmd.ExecuteNonQuery();
                     }
                 }
@@ -1983,13 +1988,13 @@ namespace vallelix
 
                 try
                 {
-                    loonTotaal = double.Parse(drMain[f.tp(32963)].ToString());
+                    loonTotaal = double.Parse(drMain[f.tp(32969)].ToString());
                 }
                 catch { }
 
                 try
                 {
-                    loonFormu = double.Parse(drMain[f.tp(32969)].ToString());
+                    loonFormu = double.Parse(drMain[f.tp(32963)].ToString());
                 }
                 catch { }
 
@@ -2016,9 +2021,9 @@ namespace vallelix
             char[] charSeparators = new char[] { '|' };
             string[] strSplit;
             strSplit = strItem.Split(charSeparators);
-            OdbcConnection myConnection = new OdbcConnection();
-            myConnection.ConnectionString = sConnection;
-            myConnection.Open();
+            OdbcConnection myConnection = f_OpenDbConn();
+            if (myConnection == null)
+                return;
             OdbcDataAdapter sqlAdapter =
             new OdbcDataAdapter(f.tp(39570) + sKlant +
             f.tp(39803) + strSplit[0] + f.tp(39786) + strSplit[1] + f.tp(39705) + strSplit[2] + f.tp(39734) + strSplit[3] + f.tp(33634), myConnection);

@@ -731,8 +731,12 @@ namespace vallelix
                 fMelding.ShowDialog();
                 fMelding.Dispose();
             }
-            catch
+            catch (Exception ex)
             {
+                Cursor.Current = Cursors.Default;
+                pbVoortgang.Value = 0;
+                pbVoortgang.Visible = false;
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -1071,14 +1075,14 @@ namespace vallelix
                         double dRegelUren = 0d;
                         try
                         {
-                            double.TryParse(drRegel[f.tp(32969)].ToString(), out dRegelMat);
+                            double.TryParse(drRegel[f.tp(32963)].ToString(), out dRegelMat);
                         }
                         catch
                         {
                         }
                         try
                         {
-                            double.TryParse(drRegel[f.tp(32963)].ToString(), out dRegelUren);
+                            double.TryParse(drRegel[f.tp(32969)].ToString(), out dRegelUren);
                         }
                         catch
                         {
@@ -1099,6 +1103,7 @@ namespace vallelix
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
+                    bBijwerken = false;
                 }
 
                 if (bBijwerken)
@@ -1119,8 +1124,8 @@ namespace vallelix
                     catch
                     {
                     }
-                    double dArbeid = dHoeveelheid * dFactor * double.Parse(sTotalen[1]);
-                    double dMateriaal = dHoeveelheid * double.Parse(sTotalen[0]);
+                    double dArbeid = dHoeveelheid * dFactor * double.Parse(sTotalen[1], System.Globalization.CultureInfo.InvariantCulture);
+                    double dMateriaal = dHoeveelheid * double.Parse(sTotalen[0], System.Globalization.CultureInfo.InvariantCulture);
                     double dTotaal = dArbeid + dMateriaal;
 
                     sSql = f.tp(44384) + ZetDecimaal(sTotalen[0])
@@ -1376,12 +1381,12 @@ namespace vallelix
                 int iRij = dvKoppen.Find(sSleutel);
                 if (iRij == -1)
                 {
-                    iToegevoegd++;
                     sSql = f.tp(44053) + sKlant + f.tp(35505) + sSleutel + f.tp(35505) + SqlTekst(drvRegel[f.tp(32979)].ToString().Trim()) + f.tp(35631);
                     OdbcCommand cmdToevoegen = new OdbcCommand(sSql, conn);
                     try
                     {
                         cmdToevoegen.ExecuteNonQuery();
+                        iToegevoegd++;
                     }
                     catch
                     {
@@ -1390,12 +1395,12 @@ namespace vallelix
                 }
                 if (drvRegel[f.tp(37712)].ToString().Trim() != sSleutel)
                 {
-                    iGewijzigd++;
                     sSql = f.tp(44065) + sKlant + f.tp(35505) + sSleutel + f.tp(35631);
                     OdbcCommand cmdWijzigen = new OdbcCommand(sSql, conn);
                     try
                     {
                         cmdWijzigen.ExecuteNonQuery();
+                        iGewijzigd++;
                     }
                     catch
                     {
@@ -2002,6 +2007,7 @@ namespace vallelix
             this.Controls.Add(this.lvwCalculaties);
             this.Font = new System.Drawing.Font(f.tp(34280), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject(f.tp(34207))));
+            this.KeyPreview = true;
             this.Name = f.tp(45212);
             this.Text = f.tp(45186);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.stdreels_FormClosing);

@@ -136,7 +136,7 @@ namespace vallelix.commands
                         catch (System.Exception ex)
                         {
                             tr.Rollback();
-                            System.Console.WriteLine("Fout: " + sCommands[iCount] + " - " + ex.Message);
+                            System.Console.WriteLine("Fout: " + cmd.CommandText + " - " + ex.Message);
                             bExected = false;
                         }
                     }

@@ -1,5 +1,7 @@
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -50,23 +52,35 @@ namespace vallelix.Tests
         [Fact]
         public void RunUpdatesAddsAndRecomputesWhereTheChecksPass()
         {
+            // a fresh array, as maatregel_wijzig hands it on, keeps the form's defaults
             string[] sSettings = new string[10];
-            sSettings[0] = "";
             using (deelcalculatie_doorvoeren frm = Open(sSettings))
             {
                 Assert.True(Knop<RadioButton>(frm, "rdb_ARP_Insert").Checked);
                 Knop<RadioButton>(frm, "rdb_ARP_sendInfo").Checked = true;
                 Knop<CheckBox>(frm, "chk_DC_update").Checked = true;
                 Knop<CheckBox>(frm, "chk_DC_add").Checked = true;
-                Knop<Button>(frm, "btn_cancel").PerformClick();
+                // a fractional value as a comma culture shows it
+                frm.dtDeelCalc.Rows[0]["Ststd"] = "1,5";
+                CultureInfo cultuur = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL");
+                try
+                {
+                    Knop<Button>(frm, "btn_cancel").PerformClick();
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = cultuur;
+                }
             }
             Assert.Equal(new[] { "", "X", "X", "X", "X", "" }, sSettings.Take(6));
 
-            // INK1 updated from the part calculation at the row's own price 2, INK3 added as number 3
-            Assert.Equal(new[] { "1 INK1 1 2 3 4 5 4 24 SOORT", "2 INK2 1 1 1 1 1 8 40 SOORT", "3 INK3 1.5 1 1 1 1 2 3 NORM" }, Arrdef("RS1"));
-            Assert.Equal("64 12 96 36 132", Arrunstd("RS1"));
+            // INK1 updated from the part calculation at the row's own price 2 (Ssaldo 2 x 1.5, Tsaldo 2 x 3),
+            // INK3 added as number 3
+            Assert.Equal(new[] { "1 INK1 1 1.5 3 4 5 3 6 SOORT", "2 INK2 1 1 1 1 1 8 40 SOORT", "3 INK3 1.5 1 1 1 1 2 3 NORM" }, Arrdef("RS1"));
+            Assert.Equal("46 11 69 33 102", Arrunstd("RS1"));
             // RS2's stored totals did not match: its rows change, its totals stay
-            Assert.Equal(new[] { "1 INK1 1 2 3 4 5 4 24 SOORT", "2 INK3 1.5 1 1 1 1 2 3 NORM" }, Arrdef("RS2"));
+            Assert.Equal(new[] { "1 INK1 1 1.5 3 4 5 3 6 SOORT", "2 INK3 1.5 1 1 1 1 2 3 NORM" }, Arrdef("RS2"));
             Assert.Equal("0 0 0 0 500", Arrunstd("RS2"));
         }
 
@@ -99,7 +113,7 @@ namespace vallelix.Tests
                 Knop<Button>(frm, "btn_cancel").PerformClick();
             }
             // the other variants: the part calculation's kind, Tgaantal updated too, added rows keep their kind
-            Assert.Equal(new[] { "1 INK1 1 2 3 4 5 4 24 DEEL", "2 INK2 1 1 1 1 1 8 40 SOORT", "3 INK3 1.5 1 1 1 1 2 3 DEEL" }, Arrdef("RS1"));
+            Assert.Equal(new[] { "1 INK1 1 2 3 4 5 4 6 DEEL", "2 INK2 1 1 1 1 1 8 40 SOORT", "3 INK3 1.5 1 1 1 1 2 3 DEEL" }, Arrdef("RS1"));
 
             sSettings[0] = "X";
             using (deelcalculatie_doorvoeren frm = Open(sSettings))
