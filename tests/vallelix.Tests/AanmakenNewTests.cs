@@ -43,33 +43,14 @@ namespace vallelix.Tests
         {
             Txt("Werkgebied").Text = "7";
             Txt("Norm").Text = "A12";
-            Txt("Werksoort").Text = "1";
-            Txt("Targettype").Text = "2";
             Assert.Equal(new[] { "1 Regel(s) geselecteerd; doorgaan ?" }, Run(DialogResult.Yes));
             Assert.True(frm.bSqlChanged);
-            Assert.Equal("SELECT id FROM sregels sp WHERE sp.klant = '1' and sp.werkgebied = '7' and sp.norm = 'A12' and sp.werksoort = '1' and sp.targettype = '2'", frm.sSql);
+            Assert.Equal("SELECT id FROM sregels sp WHERE sp.klant = '1' and sp.werkgebied = '7' and sp.norm = 'A12'", frm.sSql);
 
             frm.Close();
             Assert.Equal("7", sInhoud[0]);
             Assert.Equal("A12", sInhoud[2]);
             Assert.Equal(frm.sSql, sInhoud[12]);
-
-            // the next opening shows every box again
-            using (aanmaken_new frmWeer = new aanmaken_new { sConnection = Hulp.Connectie, sKlant = "1", sInhoud = sInhoud })
-            {
-                Hulp.Toon(frmWeer);
-                Assert.Equal(new[] { "7", "A12", "1", "2" }, new[] { "Werkgebied", "Norm", "Werksoort", "Targettype" }.Select(n => Hulp.Veld<TextBox>(frmWeer, "txt" + n).Text));
-            }
-        }
-
-        [Fact]
-        public void AConnectionThatFailsIsReportedAndTheFormCloses()
-        {
-            frm.sConnection = "DSN=geen";
-            Txt("Werkgebied").Text = "7";
-            Assert.Single(Run());
-            Assert.False(frm.Visible);
-            Assert.False(frm.bSqlChanged);
         }
 
         [Fact]

@@ -52,8 +52,8 @@ namespace vallelix.Tests
         [Fact]
         public void RunUpdatesAddsAndRecomputesWhereTheChecksPass()
         {
-            // a fresh array, as maatregel_wijzig hands it on, keeps the form's defaults
             string[] sSettings = new string[10];
+            sSettings[0] = "";
             using (deelcalculatie_doorvoeren frm = Open(sSettings))
             {
                 Assert.True(Knop<RadioButton>(frm, "rdb_ARP_Insert").Checked);
