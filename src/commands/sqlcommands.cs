@@ -48,8 +48,7 @@ namespace vallelix.commands
                     {
                         odbcData.SelectCommand.Parameters.AddWithValue("P" + iParameter, sParameters[iParameter] ?? "");
                     }
-                    int get = odbcData.Fill(tbl);
-                    odbcData.Dispose();
+                    odbcData.Fill(tbl);
                 }
                 conn.Close();
             }
@@ -57,7 +56,7 @@ namespace vallelix.commands
         }
         private bool _ExecuteParameterized(List<KeyValuePair<string, string[]>> sCommands)
         {
-            bool bExected = false;
+            bool bExecuted = false;
 
             using (OdbcConnection conn = new OdbcConnection(sConnection))
             {
@@ -82,18 +81,18 @@ namespace vallelix.commands
                             }
                         }
                         tr.Commit();
-                        bExected = true;
+                        bExecuted = true;
                     }
                     catch (System.Exception ex)
                     {
                         tr.Rollback();
                         System.Console.WriteLine("Fout: " + sCurrent + " - " + ex.Message);
-                        bExected = false;
+                        bExecuted = false;
                     }
                 }
                 conn.Close();
             }
-            return bExected;
+            return bExecuted;
         }
         private static string _Quote(string sValue)
         {
@@ -104,7 +103,7 @@ namespace vallelix.commands
         #region Public part
         public bool _ExecuteCommands(List<string> sCommands)
         {
-            bool bExected = false;
+            bool bExecuted = false;
 
             using (OdbcConnection conn = new OdbcConnection(sConnection))
             {
@@ -131,23 +130,20 @@ namespace vallelix.commands
                             }
                             tr.Commit();
 
-                            bExected = true;
+                            bExecuted = true;
                         }
                         catch (System.Exception ex)
                         {
                             tr.Rollback();
                             System.Console.WriteLine("Fout: " + cmd.CommandText + " - " + ex.Message);
-                            bExected = false;
+                            bExecuted = false;
                         }
                     }
                 }
                 conn.Close();
             }
 
-            if (bExected == true)
-                return true;
-            else
-                return false;
+            return bExecuted;
         }
         public System.Data.DataTable _GetI040()
         {
@@ -176,23 +172,23 @@ namespace vallelix.commands
         }
         public bool _InsertM318(string sI200, string sI202, string sT202, string sM260)
         {
-            List<KeyValuePair<string, string[]>> sScommands = new List<KeyValuePair<string, string[]>>();
+            List<KeyValuePair<string, string[]>> sCommands = new List<KeyValuePair<string, string[]>>();
             string sDelete = "DELETE FROM [" + sI400 + "].M318 WHERE ( (M318.I200) = ? And (M318.I202) = ? And (M318.T202) = ? ) OR ( (M318.I200 & M318.I202 & M318.T202) = ? )";
-            sScommands.Add(new KeyValuePair<string, string[]>(sDelete, new string[] { sI200, sI202, sT202, sI200 + sI202 + sT202 }));
-            sScommands.Add(new KeyValuePair<string, string[]>("INSERT INTO [" + sI400 + "].M318 (I200, I202, T202, M260) SELECT ?, ?, ?, M318.M260 FROM M318 WHERE ( (M318.I200 & M318.I202 & M318.T202) = ? AND (M318.M260) = -30 )", new string[] { sI200, sI202, sT202, sI200 + sI202 + sT202 }));
-            return _ExecuteParameterized(sScommands);
+            sCommands.Add(new KeyValuePair<string, string[]>(sDelete, new string[] { sI200, sI202, sT202, sI200 + sI202 + sT202 }));
+            sCommands.Add(new KeyValuePair<string, string[]>("INSERT INTO [" + sI400 + "].M318 (I200, I202, T202, M260) SELECT ?, ?, ?, M318.M260 FROM M318 WHERE ( (M318.I200 & M318.I202 & M318.T202) = ? AND (M318.M260) = -30 )", new string[] { sI200, sI202, sT202, sI200 + sI202 + sT202 }));
+            return _ExecuteParameterized(sCommands);
         }
         public bool _DeleteM318(string sI200, string sI202, string sT202)
         {
-            List<KeyValuePair<string, string[]>> sScommands = new List<KeyValuePair<string, string[]>>();
-            sScommands.Add(new KeyValuePair<string, string[]>("DELETE FROM [" + sI400 + "].M318 WHERE ( (M318.I200) = ? And (M318.I202) = ? And (M318.T202) = ? ) OR ( (M318.I200 & M318.I202 & M318.T202) = ? )", new string[] { sI200, sI202, sT202, sI200 + sI202 + sT202 }));
-            return _ExecuteParameterized(sScommands);
+            List<KeyValuePair<string, string[]>> sCommands = new List<KeyValuePair<string, string[]>>();
+            sCommands.Add(new KeyValuePair<string, string[]>("DELETE FROM [" + sI400 + "].M318 WHERE ( (M318.I200) = ? And (M318.I202) = ? And (M318.T202) = ? ) OR ( (M318.I200 & M318.I202 & M318.T202) = ? )", new string[] { sI200, sI202, sT202, sI200 + sI202 + sT202 }));
+            return _ExecuteParameterized(sCommands);
         }
         public bool _DeleteMxxx(string sTabel, string sI200, string sI202, string sT202, string sM260)
         {
-            List<KeyValuePair<string, string[]>> sScommands = new List<KeyValuePair<string, string[]>>();
-            sScommands.Add(new KeyValuePair<string, string[]>("DELETE FROM " + sTabel + " WHERE (I400) = " + sI400 + " AND (I200) = ? AND (I202) = ? AND (T202) = ? AND (M260) = ? ", new string[] { sI200, sI202, sT202, sM260 }));
-            return _ExecuteParameterized(sScommands);
+            List<KeyValuePair<string, string[]>> sCommands = new List<KeyValuePair<string, string[]>>();
+            sCommands.Add(new KeyValuePair<string, string[]>("DELETE FROM " + sTabel + " WHERE (I400) = " + sI400 + " AND (I200) = ? AND (I202) = ? AND (T202) = ? AND (M260) = ? ", new string[] { sI200, sI202, sT202, sM260 }));
+            return _ExecuteParameterized(sCommands);
         }
         /// <summary>
         /// Retourneer gesorteerde lijst.
@@ -244,25 +240,24 @@ namespace vallelix.commands
                     objCmd.Parameters.AddWithValue("T202", sRegel[2]);
                     objCmd.Parameters.AddWithValue("M260", sRegel[3]);
 
-                    objCmd.Connection = conn;
                     OdbcDataAdapter da = new OdbcDataAdapter(objCmd);
-                    DataTable dtSlT = new DataTable();
-                    da.Fill(dtSlT);
+                    DataTable dtRegel = new DataTable();
+                    da.Fill(dtRegel);
                     da.Dispose();
 
                     if (dtSortedTable.Rows.Count == 0)
                     {
-                        dtSortedTable = dtSlT.Copy();
+                        dtSortedTable = dtRegel.Copy();
                     }
                     else
                     {
-                        foreach (DataRow dtRow in dtSlT.Rows)
+                        foreach (DataRow dtRow in dtRegel.Rows)
                         {
                             dtSortedTable.Rows.Add(dtRow.ItemArray);
                         }
                     }
 
-                    dtSlT.Dispose();
+                    dtRegel.Dispose();
                     iCount++;
                 }
 
