@@ -32,10 +32,8 @@ namespace vallelix
 
         private void InitializeComponent()
         {
-            System.Windows.Forms.ListViewGroup activeGroup = new ListViewGroup("*", System.Windows.Forms.HorizontalAlignment.Left
-            );
-            System.Windows.Forms.ListViewGroup inactiveGroup = new ListViewGroup("*", System.Windows.Forms.HorizontalAlignment.Left
-            );
+            System.Windows.Forms.ListViewGroup activeGroup = new ListViewGroup("*", System.Windows.Forms.HorizontalAlignment.Left);
+            System.Windows.Forms.ListViewGroup inactiveGroup = new ListViewGroup("*", System.Windows.Forms.HorizontalAlignment.Left);
             System.ComponentModel.ComponentResourceManager resources = new ComponentResourceManager(typeof(meetkaart));
 
             gridKaartLijst = new ListView();
@@ -44,18 +42,16 @@ namespace vallelix
             colPegnr = new ColumnHeader();
             SuspendLayout();
             gridKaartLijst.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {colCircuit, colGeneste, colPegnr});
-            gridKaartLijst.Dock=System.Windows.Forms.DockStyle.Fill
-            		;
+            gridKaartLijst.Dock = System.Windows.Forms.DockStyle.Fill;
             gridKaartLijst.FullRowSelect = true;
             activeGroup.Header = "*";
             activeGroup.Name = "*";
             inactiveGroup.Header = "*";
             inactiveGroup.Name = "*";
-            gridKaartLijst.Groups.AddRange(new System.Windows.Forms.ListViewGroup[]
-            		      {activeGroup, inactiveGroup});
+            gridKaartLijst.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {activeGroup, inactiveGroup});
             gridKaartLijst.HideSelection = false;
             gridKaartLijst.Location = new System.Drawing.Point(0, 0);
-            gridKaartLijst.Name = "gridKAARTlijst";
+            gridKaartLijst.Name = "gridKaartLijst";
             gridKaartLijst.Size = new System.Drawing.Size(284, 264);
             gridKaartLijst.TabIndex = 0;
             gridKaartLijst.UseCompatibleStateImageBehavior = false;
@@ -69,8 +65,7 @@ namespace vallelix
             base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             base.ClientSize = new System.Drawing.Size(284, 264);
             base.Controls.Add(gridKaartLijst);
-            base.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular,
-            		      System.Drawing.GraphicsUnit.Point, (byte) 0);
+            base.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             base.Name = "gooikaartclblv";
             base.Text = "gooikaartclblv";
@@ -85,32 +80,18 @@ namespace vallelix
 
             // Only the first table of each dataset is read; a dataset with no tables throws here
             // before any row is shown.
-            System.Collections.IEnumerator rowEnumerator =
-            		 dsActief.Tables[0].Rows.GetEnumerator();
-            try
+            foreach (System.Data.DataRow dr in dsActief.Tables[0].Rows)
             {
-                while (rowEnumerator.MoveNext())
-                {
-                    DataRow dr = (System.Data.DataRow)rowEnumerator.Current;
-                    // Groups[0] is the first group added in InitializeComponent, so active rows
-                    // depend on the order of that AddRange call; reordering the groups swaps where
-                    // rows land.
-                    activeItem = new ListViewItem(dr["circuit"].ToString().Trim(), gridKaartLijst.Groups[0]);
-                    System.Windows.Forms.ListViewItem.ListViewSubItem lvsi = activeItem.SubItems.Add(dr["geneste"].ToString().Trim());
-                    // Subitems must be added in column order: circuit is the item text, then
-                    // nesting, then peg number, matching the three column headers.
-                    activeItem.SubItems.Add(dr["pegnr"].ToString().Trim());
+                // Groups[0] is the first group added in InitializeComponent, so active rows
+                // depend on the order of that AddRange call; reordering the groups swaps where
+                // rows land.
+                activeItem = new ListViewItem(dr["circuit"].ToString().Trim(), gridKaartLijst.Groups[0]);
+                activeItem.SubItems.Add(dr["geneste"].ToString().Trim());
+                // Subitems must be added in column order: circuit is the item text, then
+                // nesting, then peg number, matching the three column headers.
+                activeItem.SubItems.Add(dr["pegnr"].ToString().Trim());
 
-                    gridKaartLijst.Items.Add(activeItem);
-                }
-            }
-            finally
-            {
-                // This mirrors what foreach does: the enumerator is disposed even when building a
-                // row throws.
-                System.IDisposable disposableEnumer = rowEnumerator as System.IDisposable;
-                if (disposableEnumer != null)
-                    disposableEnumer.Dispose();
+                gridKaartLijst.Items.Add(activeItem);
             }
 
             foreach (System.Data.DataRow dr in dsNActief.Tables[0].Rows)
@@ -130,16 +111,15 @@ namespace vallelix
 
         public void _ReloadSelection()
         {
-            System.Windows.Forms.ListView.ListViewItemCollection items = gridKaartLijst.Items;
             // Clearing first keeps a reload from adding every row a second time next to the old
             // ones.
-            items.Clear();
+            gridKaartLijst.Items.Clear();
             System.Windows.Forms.ListViewItem activeItem;
             System.Windows.Forms.ListViewItem inactiveItem;
             foreach (System.Data.DataRow dr in dsActief.Tables[0].Rows)
             {
                 activeItem = new ListViewItem(dr["circuit"].ToString().Trim(), gridKaartLijst.Groups[0]);
-                System.Windows.Forms.ListViewItem.ListViewSubItem lvsi = activeItem.SubItems.Add(dr["geneste"].ToString().Trim());
+                activeItem.SubItems.Add(dr["geneste"].ToString().Trim());
                 activeItem.SubItems.Add(dr["pegnr"].ToString().Trim());
                 gridKaartLijst.Items.Add(activeItem);
             }
