@@ -14,12 +14,12 @@ namespace vallelix
     /// </summary>
     public class indexeren : Form
     {
-        private bool blnplus;
-        private bool blnplus50;
-        private bool blnplus90;
-        private double dblPlus;
-        private double dblplus50;
-        private double dblplus90;
+        private bool blnMateriaal;
+        private bool blnOnderaannemer;
+        private bool blnStelpost;
+        private double dblMateriaal;
+        private double dblOnderaannemer;
+        private double dblStelpost;
         private int intCount;
         private IContainer components;
         private Label label1;
@@ -88,12 +88,11 @@ namespace vallelix
             set { this.iPrijs = value; }
         }
 
-        private void Form2_Load(object sender, EventArgs e)
+        private void indexeren_Load(object sender, EventArgs e)
         {
             // The form opens with only the password row visible. The full height is restored after
             // a correct password.
-            int x = 100;
-            this.Height = x;
+            this.Height = 100;
             if (!cIndexering.bPercentage)
             {
                 radioButtonPercentage.Checked = true;
@@ -105,45 +104,39 @@ namespace vallelix
 
         private void run_update(object sender, EventArgs e)
         {
-            bool dbl;
             // Each box that parses turns its component on and becomes a factor of 1 + p/100, so 10
             // gives 1.10. The mode branches below parse the same text again and set the factor
             // that is used.
-            if (double.TryParse(txtCalculatie.Text, out dblPlus))
+            if (double.TryParse(txtCalculatie.Text, out dblMateriaal))
             {
-                blnplus = true;
-                dblPlus = (dblPlus / 100) + 1;
+                blnMateriaal = true;
+                dblMateriaal = (dblMateriaal / 100) + 1;
             }
-            dbl = double.TryParse(txtLevOnd.Text, out dblplus50);
-            if (dbl)
+            if (double.TryParse(txtLevOnd.Text, out dblOnderaannemer))
             {
-                blnplus50 = true;
-                dblplus50 = (dblplus50 / 100) + 1;
+                blnOnderaannemer = true;
+                dblOnderaannemer = (dblOnderaannemer / 100) + 1;
             }
-            dbl = double.TryParse(txtStelposten.Text, out dblplus90);
-            if (dbl)
+            if (double.TryParse(txtStelposten.Text, out dblStelpost))
             {
-                blnplus90 = true;
-                dblplus90 = (dblplus90 / 100) + 1;
+                blnStelpost = true;
+                dblStelpost = (dblStelpost / 100) + 1;
             }
             // In percentage mode the typed number is used as the factor as it stands, so 1.05
             // multiplies prices by 1.05.
             if (radioButtonPercentage.Checked)
             {
-                dbl = double.TryParse(txtCalculatie.Text, out dblPlus);
-                if (dbl)
+                if (double.TryParse(txtCalculatie.Text, out dblMateriaal))
                 {
-                    blnplus = true;
+                    blnMateriaal = true;
                 }
-                dbl = double.TryParse(txtLevOnd.Text, out dblplus50);
-                if (dbl)
+                if (double.TryParse(txtLevOnd.Text, out dblOnderaannemer))
                 {
-                    blnplus50 = true;
+                    blnOnderaannemer = true;
                 }
-                dbl = double.TryParse(txtStelposten.Text, out dblplus90);
-                if (dbl)
+                if (double.TryParse(txtStelposten.Text, out dblStelpost))
                 {
-                    blnplus90 = true;
+                    blnStelpost = true;
                 }
             }
             else
@@ -151,59 +144,56 @@ namespace vallelix
                 // In surcharge/discount mode a positive p gives 1 + p/100 (10 gives 1.10), a
                 // negative one (100 + p)/100 (-10 gives 0.90), and 0 gives 1.00, which leaves
                 // prices unchanged.
-                dbl = double.TryParse(txtCalculatie.Text, out dblPlus);
-                if (dbl)
+                if (double.TryParse(txtCalculatie.Text, out dblMateriaal))
                 {
-                    blnplus = true;
-                    if (dblPlus > 0)
+                    blnMateriaal = true;
+                    if (dblMateriaal > 0)
                     {
-                        dblPlus = (dblPlus / 100) + 1;
+                        dblMateriaal = (dblMateriaal / 100) + 1;
                     }
                     else
                     {
-                        dblPlus = (100 + dblPlus) / 100;
+                        dblMateriaal = (100 + dblMateriaal) / 100;
                     }
                 }
-                dbl = double.TryParse(txtLevOnd.Text, out dblplus50);
-                if (dbl)
+                if (double.TryParse(txtLevOnd.Text, out dblOnderaannemer))
                 {
-                    blnplus50 = true;
-                    if (dblplus50 > 0)
+                    blnOnderaannemer = true;
+                    if (dblOnderaannemer > 0)
                     {
-                        dblplus50 = (dblplus50 / 100) + 1;
+                        dblOnderaannemer = (dblOnderaannemer / 100) + 1;
                     }
                     else
                     {
-                        dblplus50 = (100 + dblplus50) / 100;
+                        dblOnderaannemer = (100 + dblOnderaannemer) / 100;
                     }
                 }
-                dbl = double.TryParse(txtStelposten.Text, out dblplus90);
-                if (dbl)
+                if (double.TryParse(txtStelposten.Text, out dblStelpost))
                 {
-                    blnplus90 = true;
-                    if (dblplus90 > 0)
+                    blnStelpost = true;
+                    if (dblStelpost > 0)
                     {
-                        dblplus90 = (dblplus90 / 100) + 1;
+                        dblStelpost = (dblStelpost / 100) + 1;
                     }
                     else
                     {
-                        dblplus90 = (100 + dblplus90) / 100;
+                        dblStelpost = (100 + dblStelpost) / 100;
                     }
                 }
             }
             // A factor of exactly zero switches its component off. This covers an empty or
             // unparsable box, since TryParse leaves 0 there.
-            if (dblPlus == 0)
+            if (dblMateriaal == 0)
             {
-                blnplus = false;
+                blnMateriaal = false;
             }
-            if (dblplus50 == 0)
+            if (dblOnderaannemer == 0)
             {
-                blnplus50 = false;
+                blnOnderaannemer = false;
             }
-            if (dblplus90 == 0)
+            if (dblStelpost == 0)
             {
-                blnplus90 = false;
+                blnStelpost = false;
             }
             // The Tags hold the values of the first run in this dialog. Indexing again with the
             // same values would compound the change, so the user has to confirm.
@@ -243,19 +233,18 @@ namespace vallelix
 
         private void updatedatabase()
         {
-            string str;
+            string sDatum;
             // sDateFor must be at least three characters long, or Substring throws. A "USA" prefix
             // gives month/day/year, and anything else gives day/month/year.
             if (this.sDateFor.Substring(0, 3) == "USA")
             {
-                str = DateTimePicker1.Value.Month.ToString() + "/" + DateTimePicker1.Value.Day.ToString() + "/" + DateTimePicker1.Value.Year.ToString();
+                sDatum = DateTimePicker1.Value.Month.ToString() + "/" + DateTimePicker1.Value.Day.ToString() + "/" + DateTimePicker1.Value.Year.ToString();
             }
             else
             {
-                str = DateTimePicker1.Value.Day.ToString() + "/" + DateTimePicker1.Value.Month.ToString() + "/" + DateTimePicker1.Value.Year.ToString();
+                sDatum = DateTimePicker1.Value.Day.ToString() + "/" + DateTimePicker1.Value.Month.ToString() + "/" + DateTimePicker1.Value.Year.ToString();
             }
-            double dblTmp = 0;
-            bool dbl = true;
+            double dblSumPrijs = 0;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             lblStatus.Text = globalsblv.getText(38431);
             lblStatus.Refresh();
@@ -308,9 +297,9 @@ namespace vallelix
                 progressBar1.Refresh();
                 // These totals are reset for each header row so one line's sums never carry over
                 // into the next.
-                dblTmp = 0;
+                dblSumPrijs = 0;
                 double cost_calc = 0, cost_subt = 0;
-                dbl = double.TryParse(dataRow["sumprijs"].ToString(), out dblTmp);
+                double.TryParse(dataRow["sumprijs"].ToString(), out dblSumPrijs);
                 DataTable dt2 = sqlcmd._GetM250(dataRow["entrepriseid"].ToString(), dataRow["versionid"].ToString(), dataRow["blockid"].ToString(), dataRow["RUBRIEKSID"].ToString());
                 if (dt2.Rows.Count > 0)
                 {
@@ -321,8 +310,7 @@ namespace vallelix
                         // below, so it can be checked against the header's sumprijs.
                         if (dataRow2["post_soort"].ToString() == "Vast")
                         {
-                            dbl = double.TryParse(dataRow2["opm_prijzen"].ToString(), out dblsubtotaal);
-                            if (dbl)
+                            if (double.TryParse(dataRow2["opm_prijzen"].ToString(), out dblsubtotaal))
                             {
                                 cost_subt += dblsubtotaal;
                             }
@@ -331,23 +319,23 @@ namespace vallelix
                         // norm. For example 12.345 × 1.10 = 13.5795 becomes 13.58, and with norm 2
                         // the row adds 27.16.
                         double dblprijs = 0, dblnorm = 0, dblcst_indexaan = 0, dblcst_indexmat = 0, dblcst_indexmat1 = 0;
-                        dbl = double.TryParse(dataRow2["norm"].ToString(), out dblnorm);
-                        dbl = double.TryParse(dataRow2["cst_indexmat1"].ToString(), out dblcst_indexmat1);
-                        dbl = double.TryParse(dataRow2["cst_indexmat"].ToString(), out dblcst_indexmat);
-                        dbl = double.TryParse(dataRow2["cst_indexaan"].ToString(), out dblcst_indexaan);
-                        if (blnplus)
+                        double.TryParse(dataRow2["norm"].ToString(), out dblnorm);
+                        double.TryParse(dataRow2["cst_indexmat1"].ToString(), out dblcst_indexmat1);
+                        double.TryParse(dataRow2["cst_indexmat"].ToString(), out dblcst_indexmat);
+                        double.TryParse(dataRow2["cst_indexaan"].ToString(), out dblcst_indexaan);
+                        if (blnMateriaal)
                         {
-                            dblcst_indexmat1 = System.Math.Round(dblcst_indexmat1 * dblPlus, 2);
+                            dblcst_indexmat1 = System.Math.Round(dblcst_indexmat1 * dblMateriaal, 2);
                             dblprijs += dblnorm * dblcst_indexmat1;
                         }
-                        if (blnplus50)
+                        if (blnOnderaannemer)
                         {
-                            dblcst_indexmat = System.Math.Round(dblcst_indexmat * dblplus50, 2);
+                            dblcst_indexmat = System.Math.Round(dblcst_indexmat * dblOnderaannemer, 2);
                             dblprijs += dblnorm * dblcst_indexmat;
                         }
-                        if (blnplus90)
+                        if (blnStelpost)
                         {
-                            dblcst_indexaan = System.Math.Round(dblcst_indexaan * dblplus90, 2);
+                            dblcst_indexaan = System.Math.Round(dblcst_indexaan * dblStelpost, 2);
                             // The provisional-sum component is added as a fixed amount and is not
                             // multiplied by norm.
                             dblprijs += dblcst_indexaan;
@@ -365,10 +353,10 @@ namespace vallelix
                     // The header total is rewritten only when the stored prices of its "Vast" rows
                     // add up exactly to its stored sumprijs. Otherwise the detail rows are still
                     // written but the header and the list keep their old price.
-                    if (cost_subt == dblTmp)
+                    if (cost_subt == dblSumPrijs)
                     {
                         dataRow["SumPrijs"] = cost_calc;
-                        dataRow["DatPrijs"] = str;
+                        dataRow["DatPrijs"] = sDatum;
                         cmds.Add(sqlcmd._UpdateM218(dataRow));
                         // This key must equal the list item's Tag text, because the refresh below
                         // finds items by Mids.IndexOf(Tag). Mprices holds the new price at the
@@ -377,14 +365,14 @@ namespace vallelix
                         Mprices.Add(cost_calc.ToString(globalsblv.getText(36210)).Trim());
                     }
                 }
-                else if (blnplus)
+                else if (blnMateriaal)
                 {
-                    dblTmp = System.Math.Round(dblTmp * dblPlus, 2);
-                    dataRow["SumPrijs"] = dblTmp;
-                    dataRow["DatPrijs"] = str;
+                    dblSumPrijs = System.Math.Round(dblSumPrijs * dblMateriaal, 2);
+                    dataRow["SumPrijs"] = dblSumPrijs;
+                    dataRow["DatPrijs"] = sDatum;
                     cmds.Add(sqlcmd._UpdateM218(dataRow));
                     Mids.Add(dataRow["entrepriseid"].ToString().Trim() + "|" + dataRow["versionid"].ToString().Trim() + "|" + dataRow["blockid"].ToString().Trim() + "|" + dataRow["RUBRIEKSID"].ToString().Trim());
-                    Mprices.Add(dblTmp.ToString(globalsblv.getText(36210)).Trim());
+                    Mprices.Add(dblSumPrijs.ToString(globalsblv.getText(36210)).Trim());
                 }
             }
             lblStatus.Text = globalsblv.getText(38610);
@@ -475,34 +463,34 @@ namespace vallelix
         /// </summary>
         private void KeyPressCheckNumeric(object sender, KeyPressEventArgs e)
         {
-            bool IsKeyOK = true;
+            bool blnWeigeren = true;
             if (char.IsNumber(e.KeyChar))
             {
-                IsKeyOK = false;
+                blnWeigeren = false;
             }
             if (e.KeyChar == ',')
             {
-                IsKeyOK = false;
+                blnWeigeren = false;
             }
-            if (e.KeyChar == Convert.ToChar(8))
+            if (e.KeyChar == '\b')
             {
-                IsKeyOK = false;
+                blnWeigeren = false;
             }
             if (e.KeyChar == '.')
             {
-                IsKeyOK = false;
+                blnWeigeren = false;
                 // The typed '.' is sent on as the configured text instead.
                 System.Windows.Forms.SendKeys.Send(globalsblv.getText(36440));
             }
             if (e.KeyChar == '-')
             {
-                IsKeyOK = false;
+                blnWeigeren = false;
             }
             if (e.KeyChar == '+')
             {
-                IsKeyOK = false;
+                blnWeigeren = false;
             }
-            e.Handled = IsKeyOK;
+            e.Handled = blnWeigeren;
         }
 
         /// <summary>
@@ -512,15 +500,12 @@ namespace vallelix
         private void fieldValidate(object sender, EventArgs e)
         {
             TextBox txtTemp = sender as TextBox;
-            ErrorProvider ep = epScan;
-            TextBox txtCheckControl = txtTemp;
-            string s = "";
-            ep.SetError(txtCheckControl, s);
+            epScan.SetError(txtTemp, "");
             if (txtTemp.Text.Trim() != "")
             {
                 double dbl = 0;
-                bool blnError = double.TryParse(txtTemp.Text, out dbl);
-                if (!blnError)
+                bool blnGetal = double.TryParse(txtTemp.Text, out dbl);
+                if (!blnGetal)
                 {
                     epScan.SetError(txtTemp, globalsblv.getText(38227));
                     txtTemp.Focus();
@@ -561,12 +546,12 @@ namespace vallelix
         /// </summary>
         private void Check_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag2 = true;
+            bool blnTonen = true;
             if (this.radioButtonPercentage.Checked)
             {
-                flag2 = false;
+                blnTonen = false;
             }
-            this.Label3.Visible = this.Label4.Visible = this.Label5.Visible = flag2;
+            this.Label3.Visible = this.Label4.Visible = this.Label5.Visible = blnTonen;
         }
 
         /// <summary>
@@ -574,7 +559,7 @@ namespace vallelix
         /// bPercentage is stored as true when the discount mode is chosen, and Load reads it with
         /// that meaning. Texts that still show an error are not stored.
         /// </summary>
-        private void Form2_FormClosing(object sender, FormClosingEventArgs e)
+        private void indexeren_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (radioButtonPercentage.Checked)
             {
@@ -861,8 +846,8 @@ namespace vallelix
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Indexeren";
-            this.FormClosing += new FormClosingEventHandler(this.Form2_FormClosing);
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.FormClosing += new FormClosingEventHandler(this.indexeren_FormClosing);
+            this.Load += new System.EventHandler(this.indexeren_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.pnlCheck.ResumeLayout(false);
