@@ -22,7 +22,7 @@ namespace vallelix
             InitializeComponent();
         }
 
-        private void check_processARPanel(object e, System.EventArgs s)
+        private void check_processARPanel(object sender, System.EventArgs e)
         {
             if(chk_DC_add.Checked == true)
             {
@@ -49,7 +49,7 @@ namespace vallelix
                 pan_settingsAR.Enabled = false;
             }            
         }
-        private void Form_load(object e, System.EventArgs s)
+        private void Form_load(object sender, System.EventArgs e)
         {
             // Every store writes [1]; [0] alone can't tell: it is "" both before any store and
             // for "send info".
@@ -93,7 +93,7 @@ namespace vallelix
                 }
                 else
                 {
-                    rdb_prij_calc.Checked = true;
+                    rdb_prijs_calc.Checked = true;
                 }
                 if (sSettings[5] == "X")
                 {
@@ -106,7 +106,7 @@ namespace vallelix
             }
             check_processARPanel(null, null);
         }
-        private void btn_save_Click(object e, System.EventArgs s)
+        private void btn_save_Click(object sender, System.EventArgs e)
         {
             if(rdb_ARP_Insert.Checked == true)
             {
@@ -158,7 +158,7 @@ namespace vallelix
             }
             Close();
         }
-        private void btn_cancel_Click(object e, System.EventArgs s)
+        private void btn_run_Click(object sender, System.EventArgs e)
         {
             if (rdb_ARP_Insert.Checked == true)
             {
@@ -226,14 +226,14 @@ namespace vallelix
                     {
                         p_bar.Value += 1;
                         p_bar.Update();
-                        //GET COST PRICE DB (1)
+                        // cost price of the series
                         string sSql = "SELECT * FROM ARRUNSTD" + sKeyFilter;
 
                         System.Data.Odbc.OdbcCommand selectCommand = createCommand(sSql, conn, getKeyValues(reeks));
-                        System.Data.Odbc.OdbcDataAdapter adapterr = new System.Data.Odbc.OdbcDataAdapter(selectCommand);
+                        System.Data.Odbc.OdbcDataAdapter adapter = new System.Data.Odbc.OdbcDataAdapter(selectCommand);
                         System.Data.DataSet dSet_result = new System.Data.DataSet();
-                        adapterr.Fill(dSet_result);
-                        adapterr.Dispose();
+                        adapter.Fill(dSet_result);
+                        adapter.Dispose();
                         double prijs_reals = 0, prijs_deel = 0, prijs_overhead = 0;
                         if (dSet_result.Tables[0].Rows.Count == 0)
                         {
@@ -267,7 +267,7 @@ namespace vallelix
                         double reals_total = 0, external_total = 0;
                         for (int x = 0; x < checkCalculations.Tables[0].Rows.Count; x++)
                         {
-                            System.Data.DataRow deelDoor = (System.Data.DataRow)checkCalculations.Tables[0].Rows[x];
+                            System.Data.DataRow deelDoor = checkCalculations.Tables[0].Rows[x];
                             if (deelDoor["deelrubrieksoort_code"].ToString().Trim() == "SOORT")
                             {
                                 if (deelDoor["Tsaldo"].ToString().Trim() != "")
@@ -284,21 +284,21 @@ namespace vallelix
                         foreach (System.Data.DataRow deeldoorvoer_regel in dtDeelCalc.Rows)
                         {
                             string sSearch_code = deeldoorvoer_regel["inkkode"].ToString().Trim();
-                            string sSearch_pis = deeldoorvoer_regel["Tgtype"].ToString().Trim();
+                            string sSearch_type = deeldoorvoer_regel["Tgtype"].ToString().Trim();
                             bool add_item = false;
                             for (int x = 0; x < checkCalculations.Tables[0].Rows.Count; x++)
                             {
-                                System.Data.DataRow row_calc = (System.Data.DataRow)checkCalculations.Tables[0].Rows[x];
+                                System.Data.DataRow row_calc = checkCalculations.Tables[0].Rows[x];
                                 if (int.Parse(row_calc["Tgnummer"].ToString()) > count_add_regels)
                                 {
                                     count_add_regels = int.Parse(row_calc["Tgnummer"].ToString());
                                 }
                                 if (row_calc["inkkode"].ToString().Trim() == sSearch_code &&
-                                    row_calc["Tgtype"].ToString().Trim() == sSearch_pis)
+                                    row_calc["Tgtype"].ToString().Trim() == sSearch_type)
                                 {
                                     add_item = true;
                                     string arttype = row_calc["deelrubrieksoort_code"].ToString();
-                                    if (rdb_prij_calc.Checked == true)
+                                    if (rdb_prijs_calc.Checked == true)
                                     {
                                         arttype = deeldoorvoer_regel["deelrubrieksoort_code"].ToString();
                                     }
@@ -313,8 +313,8 @@ namespace vallelix
                                         drParts[5] = deeldoorvoer_regel["Ssaldo"].ToString().Replace(",", ".");
                                         drParts[6] = deeldoorvoer_regel["Tsaldo"].ToString().Replace(",", ".");
                                         double value = 0, calc = 0, temp = 0;
-                                        bool tp = double.TryParse(row_calc["Tgprijs"].ToString(), out value);
-                                        if(tp == true )
+                                        bool parsed = double.TryParse(row_calc["Tgprijs"].ToString(), out value);
+                                        if(parsed == true )
                                         {
                                             // drParts hold points as decimal separator whatever the culture
                                             System.Globalization.CultureInfo punt = System.Globalization.CultureInfo.InvariantCulture;
@@ -327,27 +327,27 @@ namespace vallelix
                                                 drParts[6] = (value * double.Parse(drParts[2], punt)).ToString("0.00").Replace(",", ".");
                                             }
 
-                                            tp = double.TryParse(drParts[2], System.Globalization.NumberStyles.Float, punt, out temp);
-                                            if (tp == true)
+                                            parsed = double.TryParse(drParts[2], System.Globalization.NumberStyles.Float, punt, out temp);
+                                            if (parsed == true)
                                             {
                                                 calc += (value * temp);
                                             }
 
-                                            tp = double.TryParse(drParts[3], System.Globalization.NumberStyles.Float, punt, out temp);
-                                            if (tp == true)
+                                            parsed = double.TryParse(drParts[3], System.Globalization.NumberStyles.Float, punt, out temp);
+                                            if (parsed == true)
                                             {
                                                 calc += (value * temp);
                                             }
-                                            tp = double.TryParse(drParts[4], System.Globalization.NumberStyles.Float, punt, out temp);
-                                            if (tp == true)
+                                            parsed = double.TryParse(drParts[4], System.Globalization.NumberStyles.Float, punt, out temp);
+                                            if (parsed == true)
                                             {
                                                 calc += (value * temp);
                                             }
                                             // the sum stands in for Tsaldo only where no norm gave it above
                                             if (drParts[2] == "")
                                                 drParts[6] = calc.ToString().Replace(",", ".");
-                                            tp = double.TryParse(drParts[6], System.Globalization.NumberStyles.Float, punt, out temp);
-                                            if(tp == true)
+                                            parsed = double.TryParse(drParts[6], System.Globalization.NumberStyles.Float, punt, out temp);
+                                            if(parsed == true)
                                             {
                                                 calc += (prijs_overhead + temp);
                                             }
@@ -442,7 +442,7 @@ namespace vallelix
                                 command2.Dispose();
                             }
                         }
-                        //Check (1)
+                        // check the totals against the stored cost price
                         bool checkOk = true;
                         double total = 0;
                         if (dSet_result.Tables[0].Rows.Count > 0)
@@ -461,7 +461,6 @@ namespace vallelix
                         }
                         if (checkOk == true)
                         {
-                            checkCalculations = new System.Data.DataSet();
                             checkCalculations = getCalculations(reeks, conn);
                             if (checkCalculations.Tables[0].Rows.Count == 0)
                             {
@@ -471,7 +470,7 @@ namespace vallelix
                             external_total = 0;
                             for (int x = 0; x < checkCalculations.Tables[0].Rows.Count; x++)
                             {
-                                System.Data.DataRow deelDoor = (System.Data.DataRow)checkCalculations.Tables[0].Rows[x];
+                                System.Data.DataRow deelDoor = checkCalculations.Tables[0].Rows[x];
                                 if (deelDoor["deelrubrieksoort_code"].ToString().Trim() == "SOORT")
                                 {
                                     if (deelDoor["Tsaldo"].ToString().Trim() != "")
@@ -561,11 +560,11 @@ namespace vallelix
             }
             return command;
         }
-        private string fixOdbcNaam(string racName)
+        private string fixOdbcNaam(string sNaam)
         {
-            if (string.IsNullOrEmpty(racName) == false)
+            if (string.IsNullOrEmpty(sNaam) == false)
             {
-                return racName.Trim();
+                return sNaam.Trim();
             }
             return null;
         }
@@ -592,9 +591,9 @@ namespace vallelix
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(deelcalculatie_doorvoeren));
             this.btn_save = new System.Windows.Forms.Button();
-            this.btn_cancel = new System.Windows.Forms.Button();
+            this.btn_run = new System.Windows.Forms.Button();
             this.pan_DC_update = new System.Windows.Forms.Panel();
-            this.rdb_prij_calc = new System.Windows.Forms.RadioButton();
+            this.rdb_prijs_calc = new System.Windows.Forms.RadioButton();
             this.rdb_prijs_artikel = new System.Windows.Forms.RadioButton();
             this.chk_DC_update = new System.Windows.Forms.CheckBox();
             this.pan_DC_add = new System.Windows.Forms.Panel();
@@ -642,36 +641,36 @@ namespace vallelix
             this.btn_save.UseVisualStyleBackColor = true;
             this.btn_save.Click += new System.EventHandler(this.btn_save_Click);
             // 
-            // btn_cancel
+            // btn_run
             // 
-            this.btn_cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btn_cancel.Image = ((System.Drawing.Image)(vallelix.Properties.Resources.xp));
-            this.btn_cancel.Location = new System.Drawing.Point(288, 12);
-            this.btn_cancel.Name = "btn_cancel";
-            this.btn_cancel.Size = new System.Drawing.Size(35, 27);
-            this.btn_cancel.TabIndex = 4;
-            this.btn_cancel.UseVisualStyleBackColor = true;
-            this.btn_cancel.Click += new System.EventHandler(this.btn_cancel_Click);
+            this.btn_run.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btn_run.Image = ((System.Drawing.Image)(vallelix.Properties.Resources.xp));
+            this.btn_run.Location = new System.Drawing.Point(288, 12);
+            this.btn_run.Name = "btn_run";
+            this.btn_run.Size = new System.Drawing.Size(35, 27);
+            this.btn_run.TabIndex = 4;
+            this.btn_run.UseVisualStyleBackColor = true;
+            this.btn_run.Click += new System.EventHandler(this.btn_run_Click);
             // 
             // pan_DC_update
             // 
-            this.pan_DC_update.Controls.Add(this.rdb_prij_calc);
+            this.pan_DC_update.Controls.Add(this.rdb_prijs_calc);
             this.pan_DC_update.Controls.Add(this.rdb_prijs_artikel);
             this.pan_DC_update.Location = new System.Drawing.Point(37, 146);
             this.pan_DC_update.Name = "pan_DC_update";
             this.pan_DC_update.Size = new System.Drawing.Size(268, 59);
             this.pan_DC_update.TabIndex = 3;
             // 
-            // rdb_prij_calc
+            // rdb_prijs_calc
             // 
-            this.rdb_prij_calc.AutoSize = true;
-            this.rdb_prij_calc.Location = new System.Drawing.Point(3, 32);
-            this.rdb_prij_calc.Name = "rdb_prij_calc";
-            this.rdb_prij_calc.Size = new System.Drawing.Size(243, 17);
-            this.rdb_prij_calc.TabIndex = 2;
-            this.rdb_prij_calc.Text = "Payload inkoop items based on islist calculations";
-            this.toolTip1.SetToolTip(this.rdb_prij_calc, "All calculations will be taken into account on the mention row.");
-            this.rdb_prij_calc.UseVisualStyleBackColor = true;
+            this.rdb_prijs_calc.AutoSize = true;
+            this.rdb_prijs_calc.Location = new System.Drawing.Point(3, 32);
+            this.rdb_prijs_calc.Name = "rdb_prijs_calc";
+            this.rdb_prijs_calc.Size = new System.Drawing.Size(243, 17);
+            this.rdb_prijs_calc.TabIndex = 2;
+            this.rdb_prijs_calc.Text = "Payload inkoop items based on islist calculations";
+            this.toolTip1.SetToolTip(this.rdb_prijs_calc, "All calculations will be taken into account on the mention row.");
+            this.rdb_prijs_calc.UseVisualStyleBackColor = true;
             // 
             // rdb_prijs_artikel
             // 
@@ -927,7 +926,7 @@ namespace vallelix
             this.panel6.BackColor = System.Drawing.Color.AliceBlue;
             this.panel6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel6.Controls.Add(this.btn_save);
-            this.panel6.Controls.Add(this.btn_cancel);
+            this.panel6.Controls.Add(this.btn_run);
             this.panel6.Location = new System.Drawing.Point(-1, 409);
             this.panel6.Name = "panel6";
             this.panel6.Size = new System.Drawing.Size(385, 55);
@@ -985,14 +984,14 @@ namespace vallelix
         private System.Windows.Forms.RadioButton rdb_ARP_sendInfo;
         private System.Windows.Forms.RadioButton rdb_ARP_Insert;
         private System.Windows.Forms.Panel pan_DC_add;
-        private System.Windows.Forms.RadioButton rdb_prij_calc;
+        private System.Windows.Forms.RadioButton rdb_prijs_calc;
         private System.Windows.Forms.RadioButton rdb_prijs_artikel;
         private System.Windows.Forms.CheckBox chk_DC_update;
         private System.Windows.Forms.Panel pan_DC_update;
         private System.Windows.Forms.RadioButton rdb_code_wintapij;
         private System.Windows.Forms.RadioButton rdb_code_inkoop;
         private System.Windows.Forms.Button btn_save;
-        private System.Windows.Forms.Button btn_cancel;
+        private System.Windows.Forms.Button btn_run;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.ProgressBar p_bar;
         private System.Windows.Forms.Panel pan_main_;

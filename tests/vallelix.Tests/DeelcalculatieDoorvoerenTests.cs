@@ -66,7 +66,7 @@ namespace vallelix.Tests
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL");
                 try
                 {
-                    Knop<Button>(frm, "btn_cancel").PerformClick();
+                    Knop<Button>(frm, "btn_run").PerformClick();
                 }
                 finally
                 {
@@ -94,7 +94,7 @@ namespace vallelix.Tests
                 Knop<RadioButton>(frm, "rdb_ARP_sendInfo").Checked = true;
                 Knop<CheckBox>(frm, "chk_DC_add").Checked = true;
                 Knop<RadioButton>(frm, "rdb_code_wintapij").Checked = true;
-                Knop<RadioButton>(frm, "rdb_prij_calc").Checked = true;
+                Knop<RadioButton>(frm, "rdb_prijs_calc").Checked = true;
                 Knop<RadioButton>(frm, "rdb_inkoop_yes").Checked = true;
                 Knop<Button>(frm, "btn_save").PerformClick();
             }
@@ -107,10 +107,10 @@ namespace vallelix.Tests
                 Assert.True(Knop<CheckBox>(frm, "chk_DC_add").Checked);
                 Assert.False(Knop<CheckBox>(frm, "chk_DC_update").Checked);
                 Assert.True(Knop<RadioButton>(frm, "rdb_code_wintapij").Checked);
-                Assert.True(Knop<RadioButton>(frm, "rdb_prij_calc").Checked);
+                Assert.True(Knop<RadioButton>(frm, "rdb_prijs_calc").Checked);
                 Assert.True(Knop<RadioButton>(frm, "rdb_inkoop_yes").Checked);
                 Knop<CheckBox>(frm, "chk_DC_update").Checked = true;
-                Knop<Button>(frm, "btn_cancel").PerformClick();
+                Knop<Button>(frm, "btn_run").PerformClick();
             }
             // the other variants: the part calculation's kind, Tgaantal updated too, added rows keep their kind
             Assert.Equal(new[] { "1 INK1 1 2 3 4 5 4 6 DEEL", "2 INK2 1 1 1 1 1 8 40 SOORT", "3 INK3 1.5 1 1 1 1 2 3 DEEL" }, Arrdef("RS1"));
@@ -119,7 +119,7 @@ namespace vallelix.Tests
             using (deelcalculatie_doorvoeren frm = Open(sSettings))
             {
                 Assert.True(Knop<RadioButton>(frm, "rdb_ARP_Insert").Checked);
-                Knop<Button>(frm, "btn_cancel").PerformClick();
+                Knop<Button>(frm, "btn_run").PerformClick();
             }
             Assert.Equal(3, Arrdef("RS1").Length);
         }
