@@ -131,7 +131,7 @@ namespace vallelix
 			this.txtOmschrijving.Name = "txtOmschrijving";
 			this.txtOmschrijving.Size = new System.Drawing.Size(227, 22);
 			this.txtOmschrijving.TabIndex = 12;
-			this.txtOmschrijving.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtOmschrijving.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtEis
 			// 
@@ -139,7 +139,7 @@ namespace vallelix
 			this.txtEis.Name = "txtEis";
 			this.txtEis.Size = new System.Drawing.Size(227, 22);
 			this.txtEis.TabIndex = 13;
-			this.txtEis.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtEis.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtVolgnummer
 			// 
@@ -148,7 +148,7 @@ namespace vallelix
 			this.txtVolgnummer.Name = "txtVolgnummer";
 			this.txtVolgnummer.Size = new System.Drawing.Size(35, 22);
 			this.txtVolgnummer.TabIndex = 15;
-			this.txtVolgnummer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtVolgnummer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtMaxAantal
 			// 
@@ -157,7 +157,7 @@ namespace vallelix
 			this.txtMaxAantal.Size = new System.Drawing.Size(48, 22);
 			this.txtMaxAantal.TabIndex = 14;
 			this.txtMaxAantal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtMaxAantal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtMaxAantal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// lMaxAantal
 			// 
@@ -175,7 +175,7 @@ namespace vallelix
 			this.txtCmBestektekstid.Size = new System.Drawing.Size(48, 22);
 			this.txtCmBestektekstid.TabIndex = 16;
 			this.txtCmBestektekstid.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtCmBestektekstid.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtCmBestektekstid.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtCmPercentageid
 			// 
@@ -184,7 +184,7 @@ namespace vallelix
 			this.txtCmPercentageid.Size = new System.Drawing.Size(23, 22);
 			this.txtCmPercentageid.TabIndex = 21;
 			this.txtCmPercentageid.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtCmPercentageid.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtCmPercentageid.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// lWerkgebied
 			// 
@@ -471,7 +471,7 @@ namespace vallelix
 			this.txtProctype.Size = new System.Drawing.Size(48, 22);
 			this.txtProctype.TabIndex = 4;
 			this.txtProctype.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtProctype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtProctype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtTargettype
 			// 
@@ -480,7 +480,7 @@ namespace vallelix
 			this.txtTargettype.Size = new System.Drawing.Size(48, 22);
 			this.txtTargettype.TabIndex = 5;
 			this.txtTargettype.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtTargettype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtTargettype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtProceseenheid
 			// 
@@ -489,7 +489,7 @@ namespace vallelix
 			this.txtProceseenheid.Size = new System.Drawing.Size(48, 22);
 			this.txtProceseenheid.TabIndex = 6;
 			this.txtProceseenheid.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtProceseenheid.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtProceseenheid.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtTarget
 			// 
@@ -498,7 +498,7 @@ namespace vallelix
 			this.txtTarget.Size = new System.Drawing.Size(48, 22);
 			this.txtTarget.TabIndex = 7;
 			this.txtTarget.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtTarget.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtTarget.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtProcestype
 			// 
@@ -507,7 +507,7 @@ namespace vallelix
 			this.txtProcestype.Size = new System.Drawing.Size(48, 22);
 			this.txtProcestype.TabIndex = 8;
 			this.txtProcestype.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtProcestype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtProcestype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtHandelingstype
 			// 
@@ -516,7 +516,7 @@ namespace vallelix
 			this.txtHandelingstype.Size = new System.Drawing.Size(48, 22);
 			this.txtHandelingstype.TabIndex = 9;
 			this.txtHandelingstype.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtHandelingstype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtHandelingstype.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtType
 			// 
@@ -525,7 +525,7 @@ namespace vallelix
 			this.txtType.Size = new System.Drawing.Size(48, 22);
 			this.txtType.TabIndex = 10;
 			this.txtType.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtRegelsoort
 			// 
@@ -534,7 +534,7 @@ namespace vallelix
 			this.txtRegelsoort.Size = new System.Drawing.Size(48, 22);
 			this.txtRegelsoort.TabIndex = 11;
 			this.txtRegelsoort.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtRegelsoort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtRegelsoort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtWerksoort
 			// 
@@ -543,7 +543,7 @@ namespace vallelix
 			this.txtWerksoort.Size = new System.Drawing.Size(48, 22);
 			this.txtWerksoort.TabIndex = 3;
 			this.txtWerksoort.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtWerksoort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtWerksoort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtNorm
 			// 
@@ -553,7 +553,7 @@ namespace vallelix
 			this.txtNorm.Size = new System.Drawing.Size(48, 22);
 			this.txtNorm.TabIndex = 2;
 			this.txtNorm.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtNorm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtNorm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtDiscipline
 			// 
@@ -563,7 +563,7 @@ namespace vallelix
 			this.txtDiscipline.Size = new System.Drawing.Size(48, 22);
 			this.txtDiscipline.TabIndex = 1;
 			this.txtDiscipline.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtDiscipline.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtDiscipline.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// txtWerkgebied
 			// 
@@ -574,7 +574,7 @@ namespace vallelix
 			this.txtWerkgebied.Size = new System.Drawing.Size(48, 22);
 			this.txtWerkgebied.TabIndex = 0;
 			this.txtWerkgebied.TextChanged += new System.EventHandler(this.CCode_combo);
-			this.txtWerkgebied.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+			this.txtWerkgebied.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// tSql
 			// 
@@ -686,7 +686,7 @@ namespace vallelix
 			this.Name = "aanmaken_new";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Standaardregels selecteren";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ButcloseClick);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.aanmaken_new_FormClosing);
 			this.Load += new System.EventHandler(this.Aanmaken_newLoad);
 			this.pKnoppen.ResumeLayout(false);
 			this.ResumeLayout(false);

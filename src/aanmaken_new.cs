@@ -39,9 +39,9 @@ namespace vallelix
 			{
 				sqlCon.Open();
 			}
-			catch ( Exception s )
+			catch ( Exception ex )
 			{
-				MessageBox.Show( s.Message ) ;
+				MessageBox.Show( ex.Message ) ;
 				Close() ;
 				return ;
 			}
@@ -139,76 +139,76 @@ namespace vallelix
 			// Every combo starts with a blank entry whose Value is "leeg". The handlers rely on
 			// index 0 being this entry.
 			cmbWerksoort.Items.Add( new DictionaryEntry( "" , "leeg" ) ) ;
-			foreach ( DataRowView f in dvWerksoort )
+			foreach ( DataRowView drv in dvWerksoort )
 			{
-				cmbWerksoort.Items.Add( new DictionaryEntry( f["Omschrijving"].ToString().Trim().ToLower() , f["Code"].ToString().Trim()) ) ;
+				cmbWerksoort.Items.Add( new DictionaryEntry( drv["Omschrijving"].ToString().Trim().ToLower() , drv["Code"].ToString().Trim()) ) ;
 			}
 
 			cmbWerkgebied.Items.Add( new DictionaryEntry( "" , "leeg" ) ) ;
-			foreach ( DataRowView f in dvWerkgebied )
+			foreach ( DataRowView drv in dvWerkgebied )
 			{
 				// Work areas and disciplines use Nummer as their code. The other lists use Code.
-				cmbWerkgebied.Items.Add( new DictionaryEntry( f["Naam"].ToString().Trim().ToLower() , f["Nummer"].ToString().Trim()) ) ;
+				cmbWerkgebied.Items.Add( new DictionaryEntry( drv["Naam"].ToString().Trim().ToLower() , drv["Nummer"].ToString().Trim()) ) ;
 			}
 
 			cmbDiscipline.Items.Add( new DictionaryEntry( "" , "leeg" ) ) ;
-			foreach ( DataRowView f in dvDisciplines )
+			foreach ( DataRowView drv in dvDisciplines )
 			{
-				cmbDiscipline.Items.Add( new DictionaryEntry( f["Naam"].ToString().Trim().ToLower() , f["Nummer"].ToString().Trim()) ) ;
+				cmbDiscipline.Items.Add( new DictionaryEntry( drv["Naam"].ToString().Trim().ToLower() , drv["Nummer"].ToString().Trim()) ) ;
 			}
 
 			cmbNorm.Items.Add( new DictionaryEntry( "" , "leeg" ) ) ;
-			foreach ( DataRowView f in dvNorm )
+			foreach ( DataRowView drv in dvNorm )
 			{
-				cmbNorm.Items.Add( new DictionaryEntry( f["Omschrijving"].ToString().Trim().ToLower() , f["Code"].ToString().Trim()) ) ;
+				cmbNorm.Items.Add( new DictionaryEntry( drv["Omschrijving"].ToString().Trim().ToLower() , drv["Code"].ToString().Trim()) ) ;
 			}
 
 			cmbProctype.Items.Add( new DictionaryEntry( "" , "leeg" ) ) ;
-			foreach ( DataRowView f in dvProctype )
+			foreach ( DataRowView drv in dvProctype )
 			{
-				cmbProctype.Items.Add( new DictionaryEntry( f["Omschrijving"].ToString().Trim().ToLower() , f["Code"].ToString().Trim()) ) ;
+				cmbProctype.Items.Add( new DictionaryEntry( drv["Omschrijving"].ToString().Trim().ToLower() , drv["Code"].ToString().Trim()) ) ;
 			}
 			
 			cmbTargettype.Items.Add( new DictionaryEntry( "" , "leeg" ) ) ;
-			foreach ( DataRowView f in dvTargettype )
+			foreach ( DataRowView drv in dvTargettype )
 			{
-				cmbTargettype.Items.Add( new DictionaryEntry( f["Omschrijving"].ToString().Trim().ToLower() , f["Code"].ToString().Trim()) ) ;
+				cmbTargettype.Items.Add( new DictionaryEntry( drv["Omschrijving"].ToString().Trim().ToLower() , drv["Code"].ToString().Trim()) ) ;
 			}
 
 			cmbProceseenheid.Items.Add( new DictionaryEntry( "" , "leeg" ) ) ;
-			foreach ( DataRowView f in dvProceseenheid )
+			foreach ( DataRowView drv in dvProceseenheid )
 			{
-				cmbProceseenheid.Items.Add( new DictionaryEntry( f["Omschrijving"].ToString().Trim().ToLower() , f["Code"].ToString().Trim()) ) ;
+				cmbProceseenheid.Items.Add( new DictionaryEntry( drv["Omschrijving"].ToString().Trim().ToLower() , drv["Code"].ToString().Trim()) ) ;
 			}
 			
 			cmbTarget.Items.Add( new DictionaryEntry( "" , "leeg" ) ) ;
-			foreach ( DataRowView f in dvTarget )
+			foreach ( DataRowView drv in dvTarget )
 			{
-				cmbTarget.Items.Add( new DictionaryEntry( f["Omschrijving"].ToString().Trim().ToLower() , f["Code"].ToString().Trim()) ) ;
+				cmbTarget.Items.Add( new DictionaryEntry( drv["Omschrijving"].ToString().Trim().ToLower() , drv["Code"].ToString().Trim()) ) ;
 			}
 
 			cmbProcestype.Items.Add( new DictionaryEntry( "" , "leeg" ) ) ;
-			foreach ( DataRowView f in dvProcestype )
+			foreach ( DataRowView drv in dvProcestype )
 			{
-				cmbProcestype.Items.Add( new DictionaryEntry( f["Omschrijving"].ToString().Trim().ToLower() , f["Code"].ToString().Trim()) ) ;
+				cmbProcestype.Items.Add( new DictionaryEntry( drv["Omschrijving"].ToString().Trim().ToLower() , drv["Code"].ToString().Trim()) ) ;
 			}
 			
 			cmbHandelingstype.Items.Add( new DictionaryEntry( "" , "leeg" ) ) ;
-			foreach ( DataRowView f in dvHandelingstype )
+			foreach ( DataRowView drv in dvHandelingstype )
 			{
-				cmbHandelingstype.Items.Add( new DictionaryEntry( f["Omschrijving"].ToString().Trim().ToLower() , f["Code"].ToString().Trim()) ) ;
+				cmbHandelingstype.Items.Add( new DictionaryEntry( drv["Omschrijving"].ToString().Trim().ToLower() , drv["Code"].ToString().Trim()) ) ;
 			}
 
 			cmbType.Items.Add( new DictionaryEntry("" , "leeg")) ;
-			foreach ( DataRowView f in dvTypen )
+			foreach ( DataRowView drv in dvTypen )
 			{
-				cmbType.Items.Add( new DictionaryEntry( f["Omschrijving"].ToString().Trim().ToLower() , f["Code"].ToString().Trim()) ) ;
+				cmbType.Items.Add( new DictionaryEntry( drv["Omschrijving"].ToString().Trim().ToLower() , drv["Code"].ToString().Trim()) ) ;
 			}
 			
 			cmbRegelsoort.Items.Add( new DictionaryEntry("" , "leeg")) ;
-			foreach ( DataRowView f in dvRegelsoort )
+			foreach ( DataRowView drv in dvRegelsoort )
 			{
-				cmbRegelsoort.Items.Add( new DictionaryEntry( f["Omschrijving"].ToString().Trim().ToLower() , f["Code"].ToString().Trim()) ) ;
+				cmbRegelsoort.Items.Add( new DictionaryEntry( drv["Omschrijving"].ToString().Trim().ToLower() , drv["Code"].ToString().Trim()) ) ;
 			}
 			
 			
@@ -217,8 +217,8 @@ namespace vallelix
 			bStart = false ;
 			
 			// sInhoud indices are fixed: 0 to 11 hold the fields, 12 the query, 13 the work kind, 14
-			// to 17 the extra fields and 18 the target type. ButcloseClick writes back in the same
-			// layout.
+			// to 17 the extra fields and 18 the target type. aanmaken_new_FormClosing writes back in
+			// the same layout.
 			txtWerkgebied.Text = sInhoud[ 0 ] ;
 			txtDiscipline.Text = sInhoud[ 1 ] ;
 			txtNorm.Text = sInhoud[ 2 ] ;
@@ -267,9 +267,9 @@ namespace vallelix
 			// once.
 			if ( ! bStart ) return ;
 			bStart = false ;
-			ComboBox f = ( ComboBox ) sender ;
-			DictionaryEntry myDicE = (DictionaryEntry) f.SelectedItem ;
-			string code = "txt" + f.Name.Substring( 3 ) ;
+			ComboBox cmb = ( ComboBox ) sender ;
+			DictionaryEntry myDicE = (DictionaryEntry) cmb.SelectedItem ;
+			string code = "txt" + cmb.Name.Substring( 3 ) ;
 			foreach ( Control c in this.Controls )
 			{
 				if ( c.Name == code )
@@ -287,7 +287,7 @@ namespace vallelix
 			// A new work area reloads the discipline list from Sgebruiker. It is filtered on
 			// Functie only when a work area is filled in. Entries here carry "Id - Nummer" as
 			// Value, not just the number.
-			if ( f.Name == "cmbWerkgebied" ) // Disciplines
+			if ( cmb.Name == "cmbWerkgebied" ) // Disciplines
 			{
 				string sGebruiker = "Select * from Sgebruiker where klant = ?" ;
 				OdbcConnection sqlCon = new OdbcConnection( sConnection );
@@ -353,13 +353,13 @@ namespace vallelix
 		{
 			if ( ! bStart ) return ;
 			bStart = false ;
-			TextBox f = ( TextBox ) sender ;
+			TextBox txt = ( TextBox ) sender ;
 			try // omgaan met lege velden
 			{
 				// Numeric codes are compared after int.Parse, so "07" finds the entry with Value
 				// "7". Empty or non-numeric text throws and lands in the catch.
-				int i = int.Parse( f.Text ) ;
-				string code = "cmb" + f.Name.Substring( 3 ) ;
+				int i = int.Parse( txt.Text ) ;
+				string code = "cmb" + txt.Name.Substring( 3 ) ;
 				foreach ( Control c in this.Controls )
 				{
 					if ( c.Name == code )
@@ -384,21 +384,21 @@ namespace vallelix
 			}
 			catch
 			{
-				string code = "cmb" + f.Name.Substring( 3 ) ;
+				string code = "cmb" + txt.Name.Substring( 3 ) ;
 				foreach ( Control c in this.Controls )
 				{
 					if ( c.Name == code )
 					{
 						// Only norm codes may contain letters, so only txtNorm is compared as raw
 						// text. Any other non-numeric box resets its combo to the blank entry.
-						if ( f.Name == "txtNorm" ) // codes met letters
+						if ( txt.Name == "txtNorm" ) // codes met letters
 						{
 							ComboBox t = ( ComboBox ) c ;
 							bool gevonden = false ;
 							for ( int k = 0  ;  k < t.Items.Count ; k++ )
 							{
 								DictionaryEntry myDicE = (DictionaryEntry) t.Items[ k ] ;
-								if  ( myDicE.Value == f.Text )
+								if  ( myDicE.Value == txt.Text )
 								{
 									gevonden = true ;
 									t.SelectedIndex = k ;
@@ -418,7 +418,7 @@ namespace vallelix
 			
 			// Typing a work area filters the disciplines loaded at start on Functie, sorted by
 			// Nummer. Quotes are doubled so the text stays a valid RowFilter literal.
-			if ( f.Name == "txtWerkgebied" ) // Disciplines
+			if ( txt.Name == "txtWerkgebied" ) // Disciplines
 			{
 				cmbDiscipline.Items.Clear() ;
 				DataTable dt = dvDisciplines.ToTable() ;
@@ -484,9 +484,9 @@ namespace vallelix
 			{
 				sqlCon.Open();
 			}
-			catch ( Exception s )
+			catch ( Exception ex )
 			{
-				MessageBox.Show( s.Message ) ;
+				MessageBox.Show( ex.Message ) ;
 				Close() ;
 				return ;
 			}
@@ -530,10 +530,9 @@ namespace vallelix
 		/// Runs on FormClosing. The entered values are handed back through sInhoud only when a
 		/// selection was confirmed; otherwise the caller's array is left as it came in.
 		/// </summary>
-		void ButcloseClick(object sender, FormClosingEventArgs e)
+		void aanmaken_new_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			bool bSqlCh = bSqlChanged ;
-			if ( bSqlCh )
+			if ( bSqlChanged )
 			{
 				// The index layout must match Aanmaken_newLoad.
 				sInhoud[ 0 ] = txtWerkgebied.Text ;
@@ -602,7 +601,7 @@ namespace vallelix
 		/// KeyChar 13 is Enter. Pressing it in any text box runs the selection as if bRun were
 		/// clicked.
 		/// </summary>
-		void KeyPress( object sender , KeyPressEventArgs e )
+		void txt_KeyPress( object sender , KeyPressEventArgs e )
 		{
 			if ( e.KeyChar == 13 )
 			{
@@ -611,110 +610,109 @@ namespace vallelix
 		}
 		
 		/// <summary>
-		/// Turns one field value a into SQL conditions on column b. Commas are removed first.
-		/// Markers are tested in a fixed order and the first one found decides the form, so
+		/// Turns one field value sWaarde into SQL conditions on column sKolom. Commas are removed
+		/// first. Markers are tested in a fixed order and the first one found decides the form, so
 		/// reordering the checks changes the results. Single quotes are doubled through Literaal.
 		/// </summary>
-		private string Tekstcombinatie( string a , string b , int c)
+		private string Tekstcombinatie( string sWaarde , string sKolom , int iLengte)
 		{
-			string d = "" ;
-			string e = "" ;
-			int g = 0 ;
+			string sEn = "" ;
+			string sZonderKomma = "" ;
+			int iPos = 0 ;
 			
-			while ( g < a.Length )
+			while ( iPos < sWaarde.Length )
 			{
-				if ( a.Substring( g ,1 ) != "," ) e = e + a.Substring( g ,1 ) ;
-				g++ ;
+				if ( sWaarde.Substring( iPos ,1 ) != "," ) sZonderKomma = sZonderKomma + sWaarde.Substring( iPos ,1 ) ;
+				iPos++ ;
 			}
-			a = e ;
-			int i = - 1 ;
-			i = a.IndexOf( "_" ) ;
+			sWaarde = sZonderKomma ;
+			int i = sWaarde.IndexOf( "_" ) ;
 			
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " and " ;
+				if ( iLengte > 0 ) sEn = sEn + " and " ;
 				// Everything after the underscore is matched as a suffix. For example, "x_12"
-				// gives "b Like '%12'".
-				return d + b + " Like '%" + Literaal( a.Substring( i + 1 ) ) + "'" ;
+				// gives "kolom Like '%12'".
+				return sEn + sKolom + " Like '%" + Literaal( sWaarde.Substring( i + 1 ) ) + "'" ;
 			}
 
-			i = a.IndexOf( "%" ) ;
+			i = sWaarde.IndexOf( "%" ) ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " and " ;
+				if ( iLengte > 0 ) sEn = sEn + " and " ;
 				// Here two characters are skipped, the marker and the one after it. For example,
-				// "%x12" gives "b Like '%12'".
-				return d + b + " Like '%" + Literaal( a.Substring( i + 2 ) ) + "'" ;
+				// "%x12" gives "kolom Like '%12'".
+				return sEn + sKolom + " Like '%" + Literaal( sWaarde.Substring( i + 2 ) ) + "'" ;
 			}
 
-			i = a.IndexOf("-") ;
-			if ( i > -1 && a.IndexOf(" - ") < 0 )
+			i = sWaarde.IndexOf("-") ;
+			if ( i > -1 && sWaarde.IndexOf(" - ") < 0 )
 			{
-				if ( c > 0 ) d = d + " and " ;
+				if ( iLengte > 0 ) sEn = sEn + " and " ;
 				// Everything after the first dash is used as a Like pattern without a leading
-				// wildcard. For example, "a-12" gives "b Like '12'". A spaced dash is left to its
+				// wildcard. For example, "a-12" gives "kolom Like '12'". A spaced dash is left to its
 				// own form below.
-				return d + b + " Like '" + Literaal( a.Substring( i + 1 ) ) + "'" ;
+				return sEn + sKolom + " Like '" + Literaal( sWaarde.Substring( i + 1 ) ) + "'" ;
 			}
 
-			i = a.IndexOf("*") ;
+			i = sWaarde.IndexOf("*") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " and " ;
-				return d + b + " Like '" + Literaal( a.Substring( i + 2 ) ) + "'" ;
+				if ( iLengte > 0 ) sEn = sEn + " and " ;
+				return sEn + sKolom + " Like '" + Literaal( sWaarde.Substring( i + 2 ) ) + "'" ;
 			}
 			
-			i = a.IndexOf("!") ;
+			i = sWaarde.IndexOf("!") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " and " ;
+				if ( iLengte > 0 ) sEn = sEn + " and " ;
 				// Like the percent form, this skips the marker and one more character, but it
-				// negates the match. For example, "!x12" gives "b Not Like '%12'".
-				return d + b + " Not Like '%" + Literaal( a.Substring( i + 2 ) ) + "'" ;
+				// negates the match. For example, "!x12" gives "kolom Not Like '%12'".
+				return sEn + sKolom + " Not Like '%" + Literaal( sWaarde.Substring( i + 2 ) ) + "'" ;
 			}
 
-			i = a.IndexOf("/") ;
+			i = sWaarde.IndexOf("/") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " and " ;
+				if ( iLengte > 0 ) sEn = sEn + " and " ;
 
-				// The text splits into a prefix and a suffix match. For example, "A/B" gives "(b
-				// Like 'A%' or b Like '%B')".
-				return d + "(" + b + " Like '" + Literaal( a.Substring( 0 , i ) ) + "%' or " + b + " Like '%" + Literaal( a.Substring( i + 1 ) ) + "')" ;
+				// The text splits into a prefix and a suffix match. For example, "A/B" gives "(kolom
+				// Like 'A%' or kolom Like '%B')".
+				return sEn + "(" + sKolom + " Like '" + Literaal( sWaarde.Substring( 0 , i ) ) + "%' or " + sKolom + " Like '%" + Literaal( sWaarde.Substring( i + 1 ) ) + "')" ;
 			}
 
-			i = a.IndexOf(" - ") ;
+			i = sWaarde.IndexOf(" - ") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " and " ;
+				if ( iLengte > 0 ) sEn = sEn + " and " ;
 
 				// The "Id - Nummer" of a reloaded discipline matches either part. For example,
-				// "1 - 3" gives "(b = '1' or b = '3')".
-				return d + "(" + b + " = '" + Literaal( a.Substring( 0 , i ) ) + "' or " + b + " = '" + Literaal( a.Substring( i + 3 ) ) + "')" ;
+				// "1 - 3" gives "(kolom = '1' or kolom = '3')".
+				return sEn + "(" + sKolom + " = '" + Literaal( sWaarde.Substring( 0 , i ) ) + "' or " + sKolom + " = '" + Literaal( sWaarde.Substring( i + 3 ) ) + "')" ;
 			}
 
-			i = a.IndexOf("?") ;
+			i = sWaarde.IndexOf("?") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " and " ;
+				if ( iLengte > 0 ) sEn = sEn + " and " ;
 
-				// The text is passed whole to like, so any wildcard or bracket characters typed in
+				// The text is passed whole to Like, so any wildcard or bracket characters typed in
 				// it take part in the match.
-				return d + b + " like '" + Literaal( a ) + "'" ;
+				return sEn + sKolom + " like '" + Literaal( sWaarde ) + "'" ;
 			}
 
-			i = a.IndexOf("[") ;
+			i = sWaarde.IndexOf("[") ;
 			if ( i > -1 )
 			{
-				if ( c > 0 ) d = d + " and " ;
+				if ( iLengte > 0 ) sEn = sEn + " and " ;
 
-				return d + b + " like '" + Literaal( a ) + "'" ;
+				return sEn + sKolom + " like '" + Literaal( sWaarde ) + "'" ;
 			}
 			
-			// With no marker, the value is matched exactly. For example, "12" gives " and b =
+			// With no marker, the value is matched exactly. For example, "12" gives " and kolom =
 			// '12'".
-			if ( c > 0 ) d = d + " and " ;
-			return d + b + " = '" + Literaal( a ) + "'" ;
+			if ( iLengte > 0 ) sEn = sEn + " and " ;
+			return sEn + sKolom + " = '" + Literaal( sWaarde ) + "'" ;
 		}
 		
 		private static string Literaal( string s )
