@@ -282,10 +282,6 @@ namespace vallelix
             // Returns the text as it is, or null for null or empty input.
             if (!String.IsNullOrEmpty(s))
             {
-                // This replacement puts back the same character, so it leaves the string
-                // unchanged.
-                if (s.Contains("\""))
-                    s = s.Replace("\"", "\"");
                 return s;
             }
             else
