@@ -616,7 +616,7 @@ namespace vallelix
             }
         }
 
-        private void stdreels_FormClosing(object sender, FormClosingEventArgs e)
+        private void stdregels_FormClosing(object sender, FormClosingEventArgs e)
         {
             DataSet dsKolommen = new DataSet();
             dsKolommen.ReadXml(sKolommenFile);
@@ -2010,7 +2010,7 @@ namespace vallelix
             this.KeyPreview = true;
             this.Name = f.tp(45212);
             this.Text = f.tp(45186);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.stdreels_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.stdregels_FormClosing);
             this.Load += new System.EventHandler(this.stdregels_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.stdregels_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.lvwCalculaties)).EndInit();

@@ -27,7 +27,7 @@ namespace vallelix.Tests
                     Application.DoEvents();
                     // closing stores the column settings under a hidden file name (blocked), so the test
                     // takes that handler off before it closes the window
-                    frmHoofd.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), frmHoofd, "stdreels_FormClosing");
+                    frmHoofd.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), frmHoofd, "stdregels_FormClosing");
                     frmSelectie.Close();
                     frmHoofd.Close();
                 };
