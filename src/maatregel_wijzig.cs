@@ -24,7 +24,7 @@ namespace vallelix
 
         public string sSql = "";
 
-        private int _n400GetItem = -1;
+        private int _iRegel = -1;
 
         public string[] sCmId = new string[2];
 
@@ -149,20 +149,10 @@ namespace vallelix
             }
         }
 
-        private DataView _dVM318 {
-            get
-            {
-                return _dVM318V;
-            }
-            set
-            {
-                _dVM318V = value;
-            }
-        }
 
 
 
-        private void On400M_wijzig_Load(object sender, EventArgs e)
+        private void maatregel_wijzig_Load(object sender, EventArgs e)
         {
             _axSqlCommands = new sqlcommands();
             _axSqlCommands.sConnection = sConnection;
@@ -342,7 +332,7 @@ namespace vallelix
             dView1.Dispose();
             dView8.Dispose();
             dView4.Dispose();
-            _fbfmMAIN401(sTag, SQLCon);
+            fLaadRegel(sTag, SQLCon);
             SQLCon.Close();
             bStart = true;
 
@@ -355,7 +345,7 @@ namespace vallelix
 
 
 
-        private void _fbfmMAIN401(string inSend, OdbcConnection myConnection)
+        private void fLaadRegel(string inSend, OdbcConnection myConnection)
         {
             string[] strText = inSend.Split('|');
             string[] strWhere =
@@ -444,11 +434,11 @@ namespace vallelix
                 txb.Tag = txb.Text;
             }
 
-            for (int n400Eens = 0; n400Eens < sItemsList.Length; n400Eens++)
+            for (int i = 0; i < sItemsList.Length; i++)
             {
-                if (inSend == sItemsList[n400Eens])
+                if (inSend == sItemsList[i])
                 {
-                    _n400GetItem = n400Eens;
+                    _iRegel = i;
                     break;
                 }
             }
@@ -504,7 +494,7 @@ namespace vallelix
             }
 
             object[] findKeys = { "", strText[0], strText[1], strText[2] };
-            int foundRow = _dVM318.Find(findKeys);
+            int foundRow = _dVM318V.Find(findKeys);
             if (foundRow > -1)
             {
                 btnAfwijk.Image = Properties.Resources.xu;
@@ -871,7 +861,7 @@ namespace vallelix
             sItemsList = new string[strArray.Length];
             sItemsList = strArray;
 
-            _n400GetItem++;
+            _iRegel++;
 
             foreach (Control ctrl in Controls)
             {
@@ -890,12 +880,12 @@ namespace vallelix
             OdbcConnection myConnection = f_OpenDbConn();
             if (myConnection != null)
             {
-                _fbfmMAIN401(sItemsList[_n400GetItem], myConnection);
+                fLaadRegel(sItemsList[_iRegel], myConnection);
                 myConnection.Close();
             }
         }
 
-        private bool _fbiMain401_NextCheck(DataRow dRow, OdbcConnection myConnection)
+        private bool fKanToevoegen(DataRow dRow, OdbcConnection myConnection)
         {
             string[] cmdKey =
             {
@@ -989,82 +979,82 @@ namespace vallelix
 
             if (txtRed.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtRed.Text, f.tp(32843), myqueri.Length);
+                myqueri += Tekstcombinatie(txtRed.Text, f.tp(32843), myqueri.Length);
             }
             if (txtCTrans.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtCTrans.Text, f.tp(32884), myqueri.Length);
+                myqueri += Tekstcombinatie(txtCTrans.Text, f.tp(32884), myqueri.Length);
             }
             if (txtGroep.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtGroep.Text, f.tp(32893), myqueri.Length);
+                myqueri += Tekstcombinatie(txtGroep.Text, f.tp(32893), myqueri.Length);
             }
             if (txtProject.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtProject.Text, f.tp(32868), myqueri.Length);
+                myqueri += Tekstcombinatie(txtProject.Text, f.tp(32868), myqueri.Length);
             }
             if (txtVolg.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtVolg.Text, f.tp(32875), myqueri.Length);
+                myqueri += Tekstcombinatie(txtVolg.Text, f.tp(32875), myqueri.Length);
             }
             if (txtMarkt.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtMarkt.Text, f.tp(32786), myqueri.Length);
+                myqueri += Tekstcombinatie(txtMarkt.Text, f.tp(32786), myqueri.Length);
             }
             if (txtFase.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtFase.Text, f.tp(32793), myqueri.Length);
+                myqueri += Tekstcombinatie(txtFase.Text, f.tp(32793), myqueri.Length);
             }
             if (txtCGstatus.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtCGstatus.Text, f.tp(32768), myqueri.Length);
+                myqueri += Tekstcombinatie(txtCGstatus.Text, f.tp(32768), myqueri.Length);
             }
             if (txtWG.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtWG.Text, f.tp(32823), myqueri.Length);
+                myqueri += Tekstcombinatie(txtWG.Text, f.tp(32823), myqueri.Length);
             }
             if (txtLocatie.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtLocatie.Text, f.tp(32830), myqueri.Length);
+                myqueri += Tekstcombinatie(txtLocatie.Text, f.tp(32830), myqueri.Length);
             }
             if (txtIllustratie.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtIllustratie.Text, f.tp(32805), myqueri.Length);
+                myqueri += Tekstcombinatie(txtIllustratie.Text, f.tp(32805), myqueri.Length);
             }
             if (txtKoppel.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtKoppel.Text, f.tp(32812), myqueri.Length);
+                myqueri += Tekstcombinatie(txtKoppel.Text, f.tp(32812), myqueri.Length);
             }
             if (txtVakintern.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtVakintern.Text, f.tp(32979), myqueri.Length);
+                myqueri += Tekstcombinatie(txtVakintern.Text, f.tp(32979), myqueri.Length);
             }
             if (txtCBvakextern.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtCBvakextern.Text, f.tp(32987), myqueri.Length);
+                myqueri += Tekstcombinatie(txtCBvakextern.Text, f.tp(32987), myqueri.Length);
             }
             if (txtMateriaal.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtMateriaal.Text, f.tp(32963), myqueri.Length);
+                myqueri += Tekstcombinatie(txtMateriaal.Text, f.tp(32963), myqueri.Length);
             }
             if (txtAantal.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtAantal.Text, f.tp(32969), myqueri.Length);
+                myqueri += Tekstcombinatie(txtAantal.Text, f.tp(32969), myqueri.Length);
             }
             if (txtEenheid.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtEenheid.Text, f.tp(33021), myqueri.Length);
+                myqueri += Tekstcombinatie(txtEenheid.Text, f.tp(33021), myqueri.Length);
             }
             if (txtVkantekst.Text != "")
             {
-                myqueri += _fsNExSeTrue(txtVkantekst.Text, f.tp(32993), myqueri.Length);
+                myqueri += Tekstcombinatie(txtVkantekst.Text, f.tp(32993), myqueri.Length);
             }
             tbSql.Text = myqueri;
 
 
         }
 
-        private string _fsNExSeTrue(string strValue, string strField, int intLength)
+        private string Tekstcombinatie(string strValue, string strField, int intLength)
         {
             string strQuery = "";
             string strClean = "";
@@ -1154,7 +1144,7 @@ namespace vallelix
             return strQuery + strField + f.tp(32928) + strValue + f.tp(33634);
         }
 
-        private void btnSave(object sender, EventArgs e)
+        private void btnSql_Click(object sender, EventArgs e)
         {
             fBuildQuery();
 
@@ -1173,9 +1163,9 @@ namespace vallelix
 
 
 
-            int n400Ein;
-            n400Ein = tbSql.Text.ToLower().IndexOf(f.tp(34685));
-            myQSchK = f.tp(34680) + tbSql.Text.Substring(n400Ein);
+            int i;
+            i = tbSql.Text.ToLower().IndexOf(f.tp(34685));
+            myQSchK = f.tp(34680) + tbSql.Text.Substring(i);
 
             OdbcDataAdapter sqlAdapter = new OdbcDataAdapter(myQSchK, myConnection);
             DataSet ds = new DataSet();
@@ -1206,7 +1196,7 @@ namespace vallelix
 
         }
 
-        private void subThisLoad(object sender, FormClosingEventArgs e)
+        private void maatregel_wijzig_FormClosing(object sender, FormClosingEventArgs e)
         {
 
             if (bSqlChanged)
@@ -1233,7 +1223,7 @@ namespace vallelix
 
         }
 
-        private void btnReset(object sender, EventArgs e)
+        private void btnLeeg_Click(object sender, EventArgs e)
         {
             bStart = false;
 
@@ -1292,7 +1282,7 @@ namespace vallelix
             uurTotalCalc(null, null);
         }
 
-        private void btnNextUpdate(object sender, EventArgs e)
+        private void btnNext_Click(object sender, EventArgs e)
         {
             if (lblWe.Text == f.tp(39410))
             {
@@ -1449,7 +1439,7 @@ namespace vallelix
 
         private DataSet _fsGetTMSet(OdbcConnection myConnection)
         {
-            string strItem = sItemsList[_n400GetItem];
+            string strItem = sItemsList[_iRegel];
             char[] charSeparators = new char[] { '|' };
             string[] strSplit;
             strSplit = strItem.Split(charSeparators);
@@ -1467,7 +1457,7 @@ namespace vallelix
 
         private DataSet _fsGetTMSetDir(OdbcConnection myConnection)
         {
-            string strItem = sItemsList[_n400GetItem];
+            string strItem = sItemsList[_iRegel];
             char[] charSeparators = new char[] { '|' };
             string[] strSplit;
             strSplit = strItem.Split(charSeparators);
@@ -1561,36 +1551,36 @@ namespace vallelix
         private void subVolgende(object sender, EventArgs e)
         {
             subCheckIfChanged();
-            _n400GetItem = _n400GetItem + 1;
-            if (!(_n400GetItem < sItemsList.Length))
-                _n400GetItem--;
+            _iRegel = _iRegel + 1;
+            if (!(_iRegel < sItemsList.Length))
+                _iRegel--;
 
             OdbcConnection myConnection = f_OpenDbConn();
             if (myConnection != null)
             {
-                _fbfmMAIN401(sItemsList[_n400GetItem], myConnection);
+                fLaadRegel(sItemsList[_iRegel], myConnection);
                 myConnection.Close();
             }
-            _frmStdRegels.sCurrentLabelEdit = sItemsList[_n400GetItem];
+            _frmStdRegels.sCurrentLabelEdit = sItemsList[_iRegel];
         }
 
         private void subVorige(object sender, EventArgs e)
         {
             subCheckIfChanged();
-            _n400GetItem = _n400GetItem - 1;
-            if (!(_n400GetItem > -1))
-                _n400GetItem = 0;
+            _iRegel = _iRegel - 1;
+            if (!(_iRegel > -1))
+                _iRegel = 0;
 
             OdbcConnection myConnection = f_OpenDbConn();
             if (myConnection != null)
             {
-                _fbfmMAIN401(sItemsList[_n400GetItem], myConnection);
+                fLaadRegel(sItemsList[_iRegel], myConnection);
                 myConnection.Close();
             }
-            _frmStdRegels.sCurrentLabelEdit = sItemsList[_n400GetItem];
+            _frmStdRegels.sCurrentLabelEdit = sItemsList[_iRegel];
         }
 
-        private string fsNCore(string sValue)
+        private string ZetDecimaal(string sValue)
         {
             if (sValue == "")
             {
@@ -1615,10 +1605,6 @@ namespace vallelix
                 if (Word.Contains(f.tp(33634)))
                 {
                     Word = Word.Replace(f.tp(33634), f.tp(37833));
-                }
-                if (Word.Contains(f.tp(37878)))
-                {
-                    Word = Word.Replace(f.tp(37878), f.tp(37878));
                 }
             }
             else
@@ -1819,7 +1805,7 @@ namespace vallelix
                     string ds3String = sumTotaal.ToString(f.tp(36210));
 
                     string query =  f.tp(40029) +
-                        fsNCore(lblKostUur.Text) + f.tp(35619) + fsNCore(ds1String) + f.tp(35619) + fsNCore(ds3String) + f.tp(40382) + sKlant +
+                        ZetDecimaal(lblKostUur.Text) + f.tp(35619) + ZetDecimaal(ds1String) + f.tp(35619) + ZetDecimaal(ds3String) + f.tp(40382) + sKlant +
                         f.tp(38082) + drSet[f.tp(33177)].ToString() + f.tp(38129) + drSet[f.tp(35357)].ToString() + f.tp(38112) + drSet[f.tp(32893)].ToString() + f.tp(38045) + drSet[f.tp(35334)].ToString() +
                         f.tp(40595) + drSet[f.tp(36546)].ToString() + f.tp(40576) + drSet[f.tp(36581)].ToString() +
                         f.tp(40637) + drSet[f.tp(37719)].ToString() + f.tp(40285) + drSet[f.tp(36506)].ToString() +
@@ -1850,7 +1836,7 @@ namespace vallelix
 
                 foreach (DataRow drSet in sqlDsDeelW.Tables[0].Rows)
                 {
-                    bool kanToev = _fbiMain401_NextCheck(drSet, myConnection);
+                    bool kanToev = fKanToevoegen(drSet, myConnection);
                     if (!kanToev || drSet[f.tp(33021)].ToString().Trim() != txtEenheid.Tag.ToString())
                         continue;
 
@@ -1882,11 +1868,11 @@ namespace vallelix
 
                     bool canGo = true;
                     if (sqlDsDeel != null)
-                        canGo = fGetCheckInSDM401is(drSet, sqlDsDeel);
+                        canGo = fKanDoorgaan(drSet, sqlDsDeel);
                     if (!canGo)
                         continue;
-                    string myQuery =  f.tp(39958) + fsNCore(txtMateriaal.Text) +
-                                           f.tp(35619) + fsNCore(txtAantal.Text) + f.tp(35619) + fsNCore(lblKostUur.Text) + f.tp(35619) + fsNCore(notTot) + f.tp(35619) + fsNCore(notMat) + f.tp(35619) + fsNCore(notTotaal) + f.tp(40382) + sKlant +
+                    string myQuery =  f.tp(39958) + ZetDecimaal(txtMateriaal.Text) +
+                                           f.tp(35619) + ZetDecimaal(txtAantal.Text) + f.tp(35619) + ZetDecimaal(lblKostUur.Text) + f.tp(35619) + ZetDecimaal(notTot) + f.tp(35619) + ZetDecimaal(notMat) + f.tp(35619) + ZetDecimaal(notTotaal) + f.tp(40382) + sKlant +
                                            f.tp(38082) + drSet[f.tp(33177)].ToString() + f.tp(38129) + drSet[f.tp(35357)].ToString() + f.tp(38112) + drSet[f.tp(32893)].ToString() + f.tp(38045) + drSet[f.tp(35334)].ToString() +
                                            f.tp(40595) + drSet[f.tp(36546)].ToString() + f.tp(40576) + drSet[f.tp(36581)].ToString() +
                                            f.tp(40637) + drSet[f.tp(37719)].ToString() + f.tp(40285) + drSet[f.tp(36506)].ToString() +
@@ -1938,7 +1924,7 @@ namespace vallelix
 
 
 
-        private bool fGetCheckInSDM401is(DataRow drMain, DataSet dt)
+        private bool fKanDoorgaan(DataRow drMain, DataSet dt)
         {
             bool canGo = true;
 
@@ -2015,9 +2001,9 @@ namespace vallelix
             return canGo;
         }
 
-        private void btnArtAftwijk(object sender, EventArgs e)
+        private void cmBestdl_Click(object sender, EventArgs e)
         {
-            string strItem = sItemsList[_n400GetItem];
+            string strItem = sItemsList[_iRegel];
             char[] charSeparators = new char[] { '|' };
             string[] strSplit;
             strSplit = strItem.Split(charSeparators);
@@ -2217,7 +2203,7 @@ namespace vallelix
             sqlDsDeelW.Dispose();
         }
 
-        private void btnEmpty(object sender, EventArgs e)
+        private void btnNieuw_Click(object sender, EventArgs e)
         {
             subCheckIfChanged();
             lblWe.Text = f.tp(39410);
@@ -2278,7 +2264,7 @@ namespace vallelix
 
             if (itIs && MessageBox.Show(f.tp(41023), f.tp(34622), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                btnNextUpdate(null, null);
+                btnNext_Click(null, null);
             }
 
             cmBestdl.Image = Properties.Resources.xn;
@@ -2289,16 +2275,16 @@ namespace vallelix
 
         }
 
-        private void mouseForRLot(object sender, MouseEventArgs e)
+        private void btnP_MouseDown(object sender, MouseEventArgs e)
         {
             btnP.Image = Properties.Resources.xw;
             btnN.Enabled = true;
             btnN.Image = Properties.Resources.xy;
         }
 
-        private void mouseBackLot(object sender, MouseEventArgs e)
+        private void btnP_MouseUp(object sender, MouseEventArgs e)
         {
-            int plek = _n400GetItem;
+            int plek = _iRegel;
             if (plek == 0)
             {
                 btnP.Image = Properties.Resources.xx;
@@ -2312,17 +2298,17 @@ namespace vallelix
             btnP.Image = Properties.Resources.xv;
         }
 
-        private void mouseForRLotDown(object sender, MouseEventArgs e)
+        private void btnN_MouseDown(object sender, MouseEventArgs e)
         {
             btnN.Image = Properties.Resources.xz;
             btnP.Enabled = true;
             btnP.Image = Properties.Resources.xv;
         }
 
-        private void mouseForRLot2(object sender, MouseEventArgs e)
+        private void btnN_MouseUp(object sender, MouseEventArgs e)
         {
             btnN.Image = Properties.Resources.xy;
-            int plek = _n400GetItem + 1;
+            int plek = _iRegel + 1;
             if (plek < sItemsList.Length)
             {
                 btnN.Enabled = true;
@@ -2336,10 +2322,10 @@ namespace vallelix
             btnN.Image = Properties.Resources.xy;
         }
 
-        private void btnTekstInUitlees(object sender, EventArgs e)
+        private void cmUitdl_Click(object sender, EventArgs e)
         {
             maatregel_tekst oF401_2 = new maatregel_tekst();
-            oF401_2.sUnique = sKlant + f.tp(33154) + sItemsList[_n400GetItem];
+            oF401_2.sUnique = sKlant + f.tp(33154) + sItemsList[_iRegel];
             oF401_2.sConnection = sConnection;
             if (sStatus != "")
                 if (txtFase.Text != sStatus)
@@ -2373,7 +2359,7 @@ namespace vallelix
                 blnNum = true;
             }
 
-            if (e.KeyChar == 8)
+            if (e.KeyChar == '\b')
             {
                 blnNum = false;
             }
@@ -2396,7 +2382,7 @@ namespace vallelix
 
             }
 
-            if (e.KeyChar == 8)
+            if (e.KeyChar == '\b')
             {
                 blnNum = false;
             }
@@ -2431,7 +2417,7 @@ namespace vallelix
             }
         }
 
-        private void bsbOK_Click(object sender, EventArgs e)
+        private void btnExtra_Click(object sender, EventArgs e)
         {
         }
 
@@ -2899,7 +2885,7 @@ namespace vallelix
             cmUitdl.TabIndex = 206;
             toolTip.SetToolTip(cmUitdl, f.tp(42597));
             cmUitdl.UseVisualStyleBackColor = true;
-            cmUitdl.Click += new EventHandler(btnTekstInUitlees);
+            cmUitdl.Click += new EventHandler(cmUitdl_Click);
 
             btnUpdate.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             btnUpdate.Image = Properties.Resources.xi;
@@ -2921,7 +2907,7 @@ namespace vallelix
             btnExtra.UseVisualStyleBackColor = true;
             btnExtra.UseWaitCursor = true;
             btnExtra.Visible = false;
-            btnExtra.Click += new EventHandler(bsbOK_Click);
+            btnExtra.Click += new EventHandler(btnExtra_Click);
 
             btnN.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btnN.Image = Properties.Resources.xy;
@@ -2932,8 +2918,8 @@ namespace vallelix
             btnN.TabStop = false;
             toolTip.SetToolTip(btnN, f.tp(42534));
             btnN.Click += new EventHandler(subVolgende);
-            btnN.MouseDown += new MouseEventHandler(mouseForRLotDown);
-            btnN.MouseUp += new MouseEventHandler(mouseForRLot2);
+            btnN.MouseDown += new MouseEventHandler(btnN_MouseDown);
+            btnN.MouseUp += new MouseEventHandler(btnN_MouseUp);
 
             btnP.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btnP.Image = Properties.Resources.xv;
@@ -2944,8 +2930,8 @@ namespace vallelix
             btnP.TabStop = false;
             toolTip.SetToolTip(btnP, f.tp(42715));
             btnP.Click += new EventHandler(subVorige);
-            btnP.MouseDown += new MouseEventHandler(mouseForRLot);
-            btnP.MouseUp += new MouseEventHandler(mouseBackLot);
+            btnP.MouseDown += new MouseEventHandler(btnP_MouseDown);
+            btnP.MouseUp += new MouseEventHandler(btnP_MouseUp);
 
             cmBestdl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             cmBestdl.Image = Properties.Resources.xn;
@@ -2955,7 +2941,7 @@ namespace vallelix
             cmBestdl.TabIndex = 197;
             toolTip.SetToolTip(cmBestdl, f.tp(36781));
             cmBestdl.UseVisualStyleBackColor = true;
-            cmBestdl.Click += new EventHandler(btnArtAftwijk);
+            cmBestdl.Click += new EventHandler(cmBestdl_Click);
 
             btnNieuw.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             btnNieuw.Image = Properties.Resources.xk;
@@ -2965,7 +2951,7 @@ namespace vallelix
             btnNieuw.TabIndex = 196;
             toolTip.SetToolTip(btnNieuw, f.tp(42723));
             btnNieuw.UseVisualStyleBackColor = true;
-            btnNieuw.Click += new EventHandler(btnEmpty);
+            btnNieuw.Click += new EventHandler(btnNieuw_Click);
 
             btnNext.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             btnNext.Image = Properties.Resources.xj;
@@ -2975,7 +2961,7 @@ namespace vallelix
             btnNext.TabIndex = 195;
             toolTip.SetToolTip(btnNext, f.tp(42650));
             btnNext.UseVisualStyleBackColor = true;
-            btnNext.Click += new EventHandler(btnNextUpdate);
+            btnNext.Click += new EventHandler(btnNext_Click);
 
             btnLeeg.Image = Properties.Resources.yb;
             btnLeeg.Location = new Point(542, 299);
@@ -2985,7 +2971,7 @@ namespace vallelix
             toolTip.SetToolTip(btnLeeg, f.tp(34250));
             btnLeeg.UseVisualStyleBackColor = true;
             btnLeeg.Visible = false;
-            btnLeeg.Click += new EventHandler(btnReset);
+            btnLeeg.Click += new EventHandler(btnLeeg_Click);
 
             btnSql.Image = Properties.Resources.xp;
             btnSql.Location = new Point(586, 298);
@@ -2995,7 +2981,7 @@ namespace vallelix
             toolTip.SetToolTip(btnSql, f.tp(34278));
             btnSql.UseVisualStyleBackColor = true;
             btnSql.Visible = false;
-            btnSql.Click += new EventHandler(btnSave);
+            btnSql.Click += new EventHandler(btnSql_Click);
 
             lblUurloon.AutoSize = true;
             lblUurloon.Location = new Point(407, 304);
@@ -3197,8 +3183,8 @@ namespace vallelix
             Name = f.tp(42297);
             StartPosition = FormStartPosition.CenterParent;
             Text = f.tp(42280);
-            FormClosing += new FormClosingEventHandler(subThisLoad);
-            Load += new EventHandler(On400M_wijzig_Load);
+            FormClosing += new FormClosingEventHandler(maatregel_wijzig_FormClosing);
+            Load += new EventHandler(maatregel_wijzig_Load);
             ((ISupportInitialize)btnN).EndInit();
             ((ISupportInitialize)btnP).EndInit();
             pnlKostUur.ResumeLayout(false);
