@@ -6,7 +6,7 @@ using Xunit;
 
 namespace vallelix.Tests
 {
-    /// <summary>The program's own dialogs that only blocked code opens (job 8).</summary>
+    /// <summary>The program's own dialogs that only blocked code opens.</summary>
     public class DialogenTests
     {
         [Fact]
