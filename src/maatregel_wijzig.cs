@@ -2324,18 +2324,18 @@ namespace vallelix
 
         private void cmUitdl_Click(object sender, EventArgs e)
         {
-            maatregel_tekst oF401_2 = new maatregel_tekst();
-            oF401_2.sUnique = sKlant + f.tp(33154) + sItemsList[_iRegel];
-            oF401_2.sConnection = sConnection;
+            maatregel_tekst fTekst = new maatregel_tekst();
+            fTekst.sUnique = sKlant + f.tp(33154) + sItemsList[_iRegel];
+            fTekst.sConnection = sConnection;
             if (sStatus != "")
                 if (txtFase.Text != sStatus)
-                    oF401_2.bStatus = false;
-            oF401_2.ShowDialog();
-            if (oF401_2.bOk)
+                    fTekst.bStatus = false;
+            fTekst.ShowDialog();
+            if (fTekst.bOk)
             {
                 cmUitdl.Image = Properties.Resources.yd;
             }
-            oF401_2.Dispose();
+            fTekst.Dispose();
         }
 
         private void validateForInt(object sender, KeyPressEventArgs e)
