@@ -598,12 +598,12 @@ namespace vallelix
 		}
 		
 		/// <summary>
-		/// KeyChar 13 is Enter. Pressing it in any text box runs the selection as if bRun were
+		/// '\r' is Enter. Pressing it in any text box runs the selection as if bRun were
 		/// clicked.
 		/// </summary>
 		void txt_KeyPress( object sender , KeyPressEventArgs e )
 		{
-			if ( e.KeyChar == 13 )
+			if ( e.KeyChar == '\r' )
 			{
 				CRun_Click( null , null ) ;
 			}
