@@ -592,7 +592,7 @@ namespace vallelix
 
         }
 
-        private void cb_SelectedIndexChanged_Error(object sender, EventArgs e)
+        private void txt_TextChanged(object sender, EventArgs e)
         {
             if (!bStart)
                 return;
@@ -2794,74 +2794,74 @@ namespace vallelix
             txtVolg.Name = f.tp(34153);
             txtVolg.Size = new Size(48, 22);
             txtVolg.TabIndex = 4;
-            txtVolg.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtVolg.TextChanged += new EventHandler(txt_TextChanged);
 
             txtKoppel.Location = new Point(101, 148);
             txtKoppel.Name = f.tp(34065);
             txtKoppel.Size = new Size(48, 22);
             txtKoppel.TabIndex = 5;
-            txtKoppel.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtKoppel.TextChanged += new EventHandler(txt_TextChanged);
 
             txtMarkt.Location = new Point(101, 172);
             txtMarkt.Name = f.tp(34073);
             txtMarkt.Size = new Size(48, 22);
             txtMarkt.TabIndex = 6;
-            txtMarkt.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtMarkt.TextChanged += new EventHandler(txt_TextChanged);
 
             txtFase.Location = new Point(101, 196);
             txtFase.Name = f.tp(34049);
             txtFase.Size = new Size(48, 22);
             txtFase.TabIndex = 7;
-            txtFase.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtFase.TextChanged += new EventHandler(txt_TextChanged);
 
             txtCGstatus.Location = new Point(409, 124);
             txtCGstatus.Name = f.tp(34057);
             txtCGstatus.Size = new Size(48, 22);
             txtCGstatus.TabIndex = 8;
-            txtCGstatus.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtCGstatus.TextChanged += new EventHandler(txt_TextChanged);
 
             txtWG.Location = new Point(409, 148);
             txtWG.Name = f.tp(34097);
             txtWG.Size = new Size(48, 22);
             txtWG.TabIndex = 9;
-            txtWG.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtWG.TextChanged += new EventHandler(txt_TextChanged);
 
             txtLocatie.Location = new Point(409, 172);
             txtLocatie.Name = f.tp(34105);
             txtLocatie.Size = new Size(48, 22);
             txtLocatie.TabIndex = 10;
-            txtLocatie.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtLocatie.TextChanged += new EventHandler(txt_TextChanged);
 
             txtIllustratie.Location = new Point(409, 196);
             txtIllustratie.Name = f.tp(34081);
             txtIllustratie.Size = new Size(48, 22);
             txtIllustratie.TabIndex = 11;
-            txtIllustratie.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtIllustratie.TextChanged += new EventHandler(txt_TextChanged);
 
             txtProject.Location = new Point(101, 82);
             txtProject.Name = f.tp(34089);
             txtProject.Size = new Size(48, 22);
             txtProject.TabIndex = 3;
-            txtProject.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtProject.TextChanged += new EventHandler(txt_TextChanged);
 
             txtGroep.Location = new Point(101, 58);
             txtGroep.Name = f.tp(33164);
             txtGroep.Size = new Size(48, 22);
             txtGroep.TabIndex = 2;
-            txtGroep.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtGroep.TextChanged += new EventHandler(txt_TextChanged);
 
             txtCTrans.Location = new Point(101, 34);
             txtCTrans.Name = f.tp(34257);
             txtCTrans.Size = new Size(48, 22);
             txtCTrans.TabIndex = 1;
-            txtCTrans.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtCTrans.TextChanged += new EventHandler(txt_TextChanged);
 
             txtRed.AcceptsTab = true;
             txtRed.Location = new Point(101, 10);
             txtRed.Name = f.tp(33204);
             txtRed.Size = new Size(48, 22);
             txtRed.TabIndex = 0;
-            txtRed.TextChanged += new EventHandler(cb_SelectedIndexChanged_Error);
+            txtRed.TextChanged += new EventHandler(txt_TextChanged);
 
             tbSql.Location = new Point(12, 379);
             tbSql.Multiline = true;
