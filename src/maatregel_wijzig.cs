@@ -1163,8 +1163,7 @@ namespace vallelix
 
 
 
-            int i;
-            i = tbSql.Text.ToLower().IndexOf(f.tp(34685));
+            int i = tbSql.Text.ToLower().IndexOf(f.tp(34685));
             myQSchK = f.tp(34680) + tbSql.Text.Substring(i);
 
             OdbcDataAdapter sqlAdapter = new OdbcDataAdapter(myQSchK, myConnection);
